@@ -1,0 +1,11 @@
+namespace MilaZo
+{
+    /// <summary>
+    /// Implicit values 0 and 1; inserting members shifts later values.
+    /// </summary>
+    public enum MinMaxArt
+    {
+        hight,
+        speed
+    }
+}
