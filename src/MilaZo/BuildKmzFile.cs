@@ -5,7 +5,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;

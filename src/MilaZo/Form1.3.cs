@@ -310,6 +310,19 @@ namespace MilaZo
         }
 
         /// <summary>
+        /// Der IGC-Modus steht im selben Einstellungssatz; fillFields zeigt ihn in comboBoxIGCModus.
+        /// Ist die Einstellungsdatei noch nicht gelesen, wird sie wie auf der Einstellungen-Seite
+        /// geladen.
+        /// </summary>
+        private void getIGCEinstellungen()
+        {
+            if (myEinstellungen.Gelesen == false)
+            {
+                getEinstellungen();
+            }
+        }
+
+        /// <summary>
         /// Reverse of MLinkAdresseConvert: the stored address 16 is shown as "--", and every other
         /// value passes through unchanged.
         /// </summary>

@@ -24,6 +24,121 @@ namespace MilaZo
         {
             Application.Run(new Form1(args));
         }
+
+        #region Felder
+
+        private BuildKmzFile BKF = new BuildKmzFile();
+        private BuildCsvFile BCSV = new BuildCsvFile(null, ";");
+        private NmeaInterpreter MyInterpreter = new NmeaInterpreter();
+        private ComManager ComPort = new ComManager();
+        private Einstellungen myEinstellungen = new Einstellungen();
+        private List<MinMax> _minmax = new List<MinMax>();
+
+        private double CurrentHDOP;
+        private double Graph_Y_max;
+        private double saveHoehe;
+        private double maxHDOP;
+        private int grafIndex_Hoehe;
+        private int grafIndex_Speed;
+        private int grafIndex_ENL;
+        private int minSatelliten;
+        private int minFix;
+        private ZedGraph.PointPairList GrafList_Hoehe = new ZedGraph.PointPairList();
+        private ZedGraph.PointPairList GrafList_Speed = new ZedGraph.PointPairList();
+        private ZedGraph.PointPairList GrafList_ENL = new ZedGraph.PointPairList();
+
+        private string filePath;
+        private string KmzFileName;
+        private string KommentarString;
+        private string textBoxDateiKommentar_alt;
+        private string DefaultCOMPort;
+        private string DirectionIconFreq;
+        private string DirectionIconStyleScale;
+        private System.Xml.XmlDocument KmlFile;
+        private Color LineColor;
+        private Color PolyColor;
+        // die Zahlen in den Logs haben immer einen Punkt
+        private CultureInfo cultureInfo = new CultureInfo("en-US");
+
+        private DateTime dateiStartzeit;
+        private DateTime dateiEndezeit;
+        private DateTime saveFrom;
+        private DateTime saveTo;
+
+        // "$SETUP," + 192 Byte Einstellungen + CR LF
+        private char[] Setupzeile = new char[201];
+        private bool Setupzeile_gefunden;
+
+        public DateTime DateiStartzeit
+        {
+            get { return dateiStartzeit; }
+            set { dateiStartzeit = value; }
+        }
+
+        public DateTime DateiEndezeit
+        {
+            get { return dateiEndezeit; }
+            set { dateiEndezeit = value; }
+        }
+
+        public DateTime SaveFrom
+        {
+            get { return saveFrom; }
+            set { saveFrom = value; }
+        }
+
+        public DateTime SaveTo
+        {
+            get { return saveTo; }
+            set { saveTo = value; }
+        }
+
+        #endregion
+
+        public Form1(string[] args)
+        {
+            InitializeComponent();
+
+            MyInterpreter.PositionReceived += new NmeaInterpreter.PositionReceivedEventHandler(OnPositionReceived);
+            MyInterpreter.HDOPReceived += new NmeaInterpreter.HDOPReceivedEventHandler(OnHDOPReceived);
+
+            putRanges();
+            initConfiguration();
+
+            // Auswahllisten der Einstellungsdatei
+            comboBoxTelemetrie_Auswahl.Items.AddRange(myEinstellungen.Telemetrie_Auswahl);
+            comboBoxDatenrate.Items.AddRange(myEinstellungen.Datenraten);
+            comboBoxStartmodus.Items.AddRange(myEinstellungen.Startmodi);
+            comboBoxSommerzeit_automatisch.Items.AddRange(myEinstellungen.Sommerzeit_automatisch);
+            comboBoxVarioTon.Items.AddRange(myEinstellungen.Varioton);
+            comboBoxEntfernungModus.Items.AddRange(myEinstellungen.EntfernungModus);
+            comboBoxStopmodus.Items.AddRange(myEinstellungen.Stopmodus);
+            comboBoxMin_Max_per_Rx.Items.AddRange(myEinstellungen.Min_Max_per_Rx);
+            comboBoxIGCModus.Items.AddRange(myEinstellungen.IGCModus);
+
+            comboBoxCOMPort.Items.AddRange(ComPort.listPorts());
+            comboBoxCOMPort.Text = DefaultCOMPort;
+
+            // .nmea Datei in den Kommandozeilenparametern angegeben
+            if (args.Length > 0)
+            {
+                filePath = args[0];
+                txtBoxNmeaFile.Text = new FileInfo(filePath).Name;
+                openFile(filePath);
+            }
+
+            if (myEinstellungen.SearchForFirmwareUpdate == "ja")
+            {
+                searchFirmwareUpdate(false);
+            }
+
+            if (myEinstellungen.SearchForOnlineUpdate == "ja")
+            {
+                upctrlMain.checkForUpdatesCompleted += new updateSystemDotNet.checkForUpdatesCompletedEventHandler(this.upctrlMain_checkForUpdatesCompleted);
+                upctrlMain.updateFound += new updateSystemDotNet.updateFoundEventHandler(this.upctrlMain_updateFound);
+                upctrlMain.checkForUpdatesAsync();
+            }
+        }
         
 		private void btnEnd_Click(object sender, System.EventArgs e)
 		{
