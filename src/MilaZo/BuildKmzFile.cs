@@ -385,7 +385,7 @@ namespace MilaZo
                 j = 0;
                 foreach (string s in satz)
                 {
-                    if (!s.Substring(1, 2).Equals("BRITEVEX"))
+                    if (!s.Substring(1, 2).Equals("SM"))
                     {
                         res = s.Split(new Char[] { ' ' });
                         string einheit;
@@ -405,7 +405,7 @@ namespace MilaZo
                 j = 0;
                 foreach (string s in satz)
                 {
-                    if (!s.Substring(1, 2).Equals("BRITEVEX"))
+                    if (!s.Substring(1, 2).Equals("SM"))
                     {
                         res = s.Split(new Char[] { ' ' });
                         string einheit;

@@ -691,7 +691,7 @@ namespace MilaZo
 
 							//Check if BRITEVEX GPS-Logger 2 update file already exists on SD.
 							String mFile =
-								myEinstellungen.PathToIni + ":\\BRITEVEX GPS-Logger 2 update\\GL2v" + newestFirm + ".UPD";
+								myEinstellungen.PathToIni.Substring(0, 1) + ":\\BRITEVEX GPS-Logger 2 update\\GL2v" + newestFirm + ".UPD";
 							//Sourcepath online
 							String OnlineUrl =
 								"http://www.logger-hersteller.example/download/GPS-Logger 2/GL2v" + newestFirm + ".UPD";
@@ -724,8 +724,8 @@ namespace MilaZo
 											{
 												//	Download new firmwareUpdate to SD
 												//	Check exist update folder, create if not exist
-												if (!System.IO.Directory.Exists(myEinstellungen.PathToIni + ":\\BRITEVEX GPS-Logger 2 update"))
-													System.IO.Directory.CreateDirectory(myEinstellungen.PathToIni + ":\\BRITEVEX GPS-Logger 2 update");
+												if (!System.IO.Directory.Exists(myEinstellungen.PathToIni.Substring(0, 1) + ":\\BRITEVEX GPS-Logger 2 update"))
+													System.IO.Directory.CreateDirectory(myEinstellungen.PathToIni.Substring(0, 1) + ":\\BRITEVEX GPS-Logger 2 update");
 
 												//Download firmware, notify user when everything is ok
 												client.DownloadFile(OnlineUrl, mFile);
