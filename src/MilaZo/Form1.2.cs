@@ -76,7 +76,7 @@ namespace MilaZo
                         hightsindex_l = gefunden - 1;
                     }
                     else
-                        if (segs2[1].Substring(0, 4).Equals("UNI)"))
+                        if (segs2[1].Substring(0, 4).Equals("UNIL"))
                         {
                             // These offsets depend on how many entries come before the group in
                             // comboBoxFarbe. The order of Items.Add in openFile and the show
