@@ -1016,7 +1016,7 @@ namespace MilaZo
             this.comboBoxTelemetrie_Auswahl.Location = new System.Drawing.Point(200, 22);
             this.comboBoxTelemetrie_Auswahl.Size = new System.Drawing.Size(150, 21);
             this.comboBoxTelemetrie_Auswahl.Name = "comboBoxTelemetrie_Auswahl";
-            this.comboBoxTelemetrie_Auswahl.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxTelemetrie_Auswahl.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelFASSTestSlots
             // 
@@ -1074,7 +1074,7 @@ namespace MilaZo
             this.comboBoxDatenrate.Location = new System.Drawing.Point(200, 100);
             this.comboBoxDatenrate.Size = new System.Drawing.Size(150, 21);
             this.comboBoxDatenrate.Name = "comboBoxDatenrate";
-            this.comboBoxDatenrate.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxDatenrate.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelStartmodus
             // 
@@ -1089,7 +1089,7 @@ namespace MilaZo
             this.comboBoxStartmodus.Location = new System.Drawing.Point(200, 126);
             this.comboBoxStartmodus.Size = new System.Drawing.Size(150, 21);
             this.comboBoxStartmodus.Name = "comboBoxStartmodus";
-            this.comboBoxStartmodus.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxStartmodus.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelUTCZeitzone
             // 
@@ -1128,7 +1128,7 @@ namespace MilaZo
             this.comboBoxSommerzeit_automatisch.Location = new System.Drawing.Point(200, 178);
             this.comboBoxSommerzeit_automatisch.Size = new System.Drawing.Size(150, 21);
             this.comboBoxSommerzeit_automatisch.Name = "comboBoxSommerzeit_automatisch";
-            this.comboBoxSommerzeit_automatisch.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxSommerzeit_automatisch.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelVarioSteigen
             // 
@@ -1238,7 +1238,7 @@ namespace MilaZo
             this.comboBoxVarioTon.Location = new System.Drawing.Point(200, 282);
             this.comboBoxVarioTon.Size = new System.Drawing.Size(150, 21);
             this.comboBoxVarioTon.Name = "comboBoxVarioTon";
-            this.comboBoxVarioTon.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxVarioTon.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelEntfernungModus
             // 
@@ -1253,7 +1253,7 @@ namespace MilaZo
             this.comboBoxEntfernungModus.Location = new System.Drawing.Point(200, 308);
             this.comboBoxEntfernungModus.Size = new System.Drawing.Size(150, 21);
             this.comboBoxEntfernungModus.Name = "comboBoxEntfernungModus";
-            this.comboBoxEntfernungModus.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxEntfernungModus.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelStopmodus
             // 
@@ -1268,7 +1268,7 @@ namespace MilaZo
             this.comboBoxStopmodus.Location = new System.Drawing.Point(200, 334);
             this.comboBoxStopmodus.Size = new System.Drawing.Size(150, 21);
             this.comboBoxStopmodus.Name = "comboBoxStopmodus";
-            this.comboBoxStopmodus.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxStopmodus.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMinMaxRx
             // 
@@ -1283,7 +1283,7 @@ namespace MilaZo
             this.comboBoxMin_Max_per_Rx.Location = new System.Drawing.Point(200, 360);
             this.comboBoxMin_Max_per_Rx.Size = new System.Drawing.Size(150, 21);
             this.comboBoxMin_Max_per_Rx.Name = "comboBoxMin_Max_per_Rx";
-            this.comboBoxMin_Max_per_Rx.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMin_Max_per_Rx.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // groupBoxAlarme
             // 
@@ -1513,7 +1513,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseVario.Location = new System.Drawing.Point(105, 22);
             this.comboBoxMLinkAdresseVario.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseVario.Name = "comboBoxMLinkAdresseVario";
-            this.comboBoxMLinkAdresseVario.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseVario.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkSpeed
             // 
@@ -1529,7 +1529,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseSpeed.Location = new System.Drawing.Point(105, 52);
             this.comboBoxMLinkAdresseSpeed.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseSpeed.Name = "comboBoxMLinkAdresseSpeed";
-            this.comboBoxMLinkAdresseSpeed.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseSpeed.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkRichtung
             // 
@@ -1545,7 +1545,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseRichtung.Location = new System.Drawing.Point(105, 82);
             this.comboBoxMLinkAdresseRichtung.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseRichtung.Name = "comboBoxMLinkAdresseRichtung";
-            this.comboBoxMLinkAdresseRichtung.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseRichtung.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkHoehe
             // 
@@ -1561,7 +1561,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseHoehe.Location = new System.Drawing.Point(105, 112);
             this.comboBoxMLinkAdresseHoehe.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseHoehe.Name = "comboBoxMLinkAdresseHoehe";
-            this.comboBoxMLinkAdresseHoehe.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseHoehe.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkEntfernung
             // 
@@ -1577,7 +1577,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseEntfernung.Location = new System.Drawing.Point(105, 142);
             this.comboBoxMLinkAdresseEntfernung.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseEntfernung.Name = "comboBoxMLinkAdresseEntfernung";
-            this.comboBoxMLinkAdresseEntfernung.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseEntfernung.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkStrecke
             // 
@@ -1593,7 +1593,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseStrecke.Location = new System.Drawing.Point(265, 22);
             this.comboBoxMLinkAdresseStrecke.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseStrecke.Name = "comboBoxMLinkAdresseStrecke";
-            this.comboBoxMLinkAdresseStrecke.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseStrecke.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkSpeedMax
             // 
@@ -1609,7 +1609,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseSpeedMax.Location = new System.Drawing.Point(265, 52);
             this.comboBoxMLinkAdresseSpeedMax.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseSpeedMax.Name = "comboBoxMLinkAdresseSpeedMax";
-            this.comboBoxMLinkAdresseSpeedMax.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseSpeedMax.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkHoeheMax
             // 
@@ -1625,7 +1625,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseHoeheMax.Location = new System.Drawing.Point(265, 82);
             this.comboBoxMLinkAdresseHoeheMax.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseHoeheMax.Name = "comboBoxMLinkAdresseHoeheMax";
-            this.comboBoxMLinkAdresseHoeheMax.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseHoeheMax.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkULSpannung
             // 
@@ -1641,7 +1641,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseULSpannung.Location = new System.Drawing.Point(265, 112);
             this.comboBoxMLinkAdresseULSpannung.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseULSpannung.Name = "comboBoxMLinkAdresseULSpannung";
-            this.comboBoxMLinkAdresseULSpannung.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseULSpannung.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkULStrom
             // 
@@ -1657,7 +1657,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseULStrom.Location = new System.Drawing.Point(265, 142);
             this.comboBoxMLinkAdresseULStrom.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseULStrom.Name = "comboBoxMLinkAdresseULStrom";
-            this.comboBoxMLinkAdresseULStrom.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseULStrom.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkULDrehzahl
             // 
@@ -1673,7 +1673,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseULDrehzahl.Location = new System.Drawing.Point(425, 22);
             this.comboBoxMLinkAdresseULDrehzahl.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseULDrehzahl.Name = "comboBoxMLinkAdresseULDrehzahl";
-            this.comboBoxMLinkAdresseULDrehzahl.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseULDrehzahl.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkULKapazitaet
             // 
@@ -1689,7 +1689,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseULKapazitaet.Location = new System.Drawing.Point(425, 52);
             this.comboBoxMLinkAdresseULKapazitaet.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseULKapazitaet.Name = "comboBoxMLinkAdresseULKapazitaet";
-            this.comboBoxMLinkAdresseULKapazitaet.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseULKapazitaet.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkFlugrichtung
             // 
@@ -1705,7 +1705,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseFlugrichtung.Location = new System.Drawing.Point(425, 82);
             this.comboBoxMLinkAdresseFlugrichtung.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseFlugrichtung.Name = "comboBoxMLinkAdresseFlugrichtung";
-            this.comboBoxMLinkAdresseFlugrichtung.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseFlugrichtung.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkRichtung_relativ
             // 
@@ -1721,7 +1721,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseRichtung_relativ.Location = new System.Drawing.Point(425, 112);
             this.comboBoxMLinkAdresseRichtung_relativ.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseRichtung_relativ.Name = "comboBoxMLinkAdresseRichtung_relativ";
-            this.comboBoxMLinkAdresseRichtung_relativ.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseRichtung_relativ.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelMLinkHoehengewinn
             // 
@@ -1737,7 +1737,7 @@ namespace MilaZo
             this.comboBoxMLinkAdresseHoehengewinn.Location = new System.Drawing.Point(425, 142);
             this.comboBoxMLinkAdresseHoehengewinn.Size = new System.Drawing.Size(55, 21);
             this.comboBoxMLinkAdresseHoehengewinn.Name = "comboBoxMLinkAdresseHoehengewinn";
-            this.comboBoxMLinkAdresseHoehengewinn.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxMLinkAdresseHoehengewinn.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // groupBoxJetiEXWerte
             // 
@@ -1974,7 +1974,7 @@ namespace MilaZo
             this.comboBoxIGCModus.Location = new System.Drawing.Point(120, 12);
             this.comboBoxIGCModus.Size = new System.Drawing.Size(100, 21);
             this.comboBoxIGCModus.Name = "comboBoxIGCModus";
-            this.comboBoxIGCModus.TextChanged += new System.EventHandler(this.textChanged);
+            this.comboBoxIGCModus.SelectedIndexChanged += new System.EventHandler(this.textChanged);
             // 
             // labelIGCHinweis
             // 
