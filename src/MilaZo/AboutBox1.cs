@@ -36,7 +36,8 @@ namespace MilaZo
             // 
             // logoPictureBox
             // 
-            this.logoPictureBox.Image = GPS_Konverter.AboutBox1.logoPictureBox_Image;
+            // eine Kopie: Mono zeichnet das Bild aus der Ressource selbst nicht
+            this.logoPictureBox.Image = new Bitmap(GPS_Konverter.AboutBox1.logoPictureBox_Image);
             this.logoPictureBox.Location = new Point(12, 12);
             this.logoPictureBox.Name = "logoPictureBox";
             this.logoPictureBox.Size = new Size(120, 120);
