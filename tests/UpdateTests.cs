@@ -51,6 +51,11 @@ namespace MilaZo.Tests
         [Fact]
         public void Optionen_ueberstehenSpeichernUndNeuenStart()
         {
+            // wie beim ersten Start: noch keine user.config, alle Werte auf ihren Vorgaben
+            foreach (string datei in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+                if (datei.Contains("GPS_Konverter.Tests"))
+                    File.Delete(datei);
+            Settings.Default.Reload();
             Form1 form = new Form1(new string[0]);
             Hilfe.Feld<CheckBox>(form, "checkBoxGoogle").Checked = true;
             Hilfe.Feld<CheckBox>(form, "IconsLocal").Checked = true;
