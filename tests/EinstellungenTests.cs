@@ -89,12 +89,12 @@ namespace MilaZo.Tests
             return s;
         }
 
-        public static void SchreibeKarte(string ordner, ushort hardware)
+        public static void SchreibeKarte(string ordner, Einstellungen.struct_Einstellungen satz)
         {
             Directory.CreateDirectory(ordner);
             Einstellungen e = new Einstellungen();
             e.PathToIni = ordner;
-            e.Einstellung = Satz(hardware);
+            e.Einstellung = satz;
             Assert.True(e.write(e));
         }
 
@@ -107,7 +107,7 @@ namespace MilaZo.Tests
         [Fact]
         public void EinstellungenTab_liestKarte_SichernGrundeinstellungenZuruecksetzen()
         {
-            SchreibeKarte(Setup1, 1);
+            SchreibeKarte(Setup1, Satz(1));
             Form1 form = FormMitKarte();
             form.Show();
             TabControl tabs = Hilfe.Feld<TabControl>(form, "TabPageKonverter");
@@ -152,7 +152,7 @@ namespace MilaZo.Tests
             Assert.Equal(0x31C3, new Crc16Ccitt(InitialCrcValue.Zeros).ComputeChecksum(System.Text.Encoding.ASCII.GetBytes("123456789")));
 
             string ordner = Path.GetDirectoryName(Hilfe.Kopie("logger1.nmea"));
-            SchreibeKarte(ordner, 200);
+            SchreibeKarte(ordner, Satz(200));
             byte[] datei = File.ReadAllBytes(Path.Combine(ordner, "BRITEVEX GPS-Logger.ini"));
             Assert.Equal(192, datei.Length);
             ushort crc = new Crc16Ccitt(InitialCrcValue.Zeros).ComputeChecksum(datei.Take(190).ToArray());

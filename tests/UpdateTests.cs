@@ -39,15 +39,6 @@ namespace MilaZo.Tests
             return s;
         }
 
-        static void SchreibeKarte(string ordner, Einstellungen.struct_Einstellungen satz)
-        {
-            Directory.CreateDirectory(ordner);
-            Einstellungen e = new Einstellungen();
-            e.PathToIni = ordner;
-            e.Einstellung = satz;
-            Assert.True(e.write(e));
-        }
-
         [Fact]
         public void Optionen_ueberstehenSpeichernUndNeuenStart()
         {
@@ -84,7 +75,7 @@ namespace MilaZo.Tests
         public void FirmwareSuche_beimStart_aktuelleKarte()
         {
             ServerErreichbar();
-            SchreibeKarte("/:\\BRITEVEX GPS-Logger setup", Satz(1, 123));
+            EinstellungenTests.SchreibeKarte("/:\\BRITEVEX GPS-Logger setup", Satz(1, 123));
             Settings.Default.SearchForFirmwareUpdate = "ja";
             Settings.Default.PathToIni = "/:";
 
@@ -98,7 +89,7 @@ namespace MilaZo.Tests
         public void FirmwareSuche_Logger2KarteOhneVersion_ladetNichts()
         {
             ServerErreichbar();
-            SchreibeKarte("/:\\BRITEVEX GPS-Logger 2 setup", Satz(200, 0));
+            EinstellungenTests.SchreibeKarte("/:\\BRITEVEX GPS-Logger 2 setup", Satz(200, 0));
             Settings.Default.PathToIni = "/:";
             Form1 form = new Form1(new string[0]);
             Hilfe.Feld<Einstellungen>(form, "myEinstellungen").SearchForFirmwareUpdate = "ja";
