@@ -66,6 +66,9 @@ namespace MilaZo.Tests
             NmeaInterpreter nmea = Feld<NmeaInterpreter>(form, "MyInterpreter");
             string farbe = Feld<System.Windows.Forms.ComboBox>(form, "comboBoxFarbe").Text;
 
+            bool absolut = Feld<System.Windows.Forms.RadioButton>(form, "radioButtonNormalNull").Checked;
+            bkf.setAltitudeMode(absolut ? "absolute" : "relativeToGround");
+            nmea.AnzeigeHoehe = absolut ? "absolut" : "relativeToGround";
             bkf.openKmzFile(ziel.Replace(".kmz", ".kml"), farbe, Feld<string>(form, "KommentarString"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plane.png"), Path.Combine(Path.GetDirectoryName(ziel), "plane.png"), true);
             bkf.IconsFromLocal = iconsLokal;
@@ -80,9 +83,6 @@ namespace MilaZo.Tests
             bkf.CompDistance = 0.0;
             nmea.UnilogString = null;
             nmea.MlinkString = null;
-            bool absolut = Feld<System.Windows.Forms.RadioButton>(form, "radioButtonNormalNull").Checked;
-            bkf.setAltitudeMode(absolut ? "absolute" : "relativeToGround");
-            nmea.AnzeigeHoehe = absolut ? "absolut" : "relativeToGround";
             bkf.initMinMax();
             bkf.minFix = Feld<int>(form, "minFix");
             bkf.MinSatelliten = Feld<int>(form, "minSatelliten");

@@ -306,6 +306,17 @@ namespace MilaZo
             if (KmzFileName.Equals(""))
                 return;
 
+            if (radioButtonNormalNull.Checked)
+            {
+                BKF.setAltitudeMode("absolute");
+                MyInterpreter.AnzeigeHoehe = "absolut";
+            }
+            else
+            {
+                BKF.setAltitudeMode("relativeToGround");
+                MyInterpreter.AnzeigeHoehe = "relativeToGround";
+            }
+
             //KmlFile will be saved as .kml!! => 
             //change name to kmz later (if user has checked the checkbox)
             KmlFile = BKF.openKmzFile(KmzFileName.Replace(".kmz", ".kml"), 
@@ -358,17 +369,6 @@ namespace MilaZo
             BKF.ul2MinDatum = "";
             BKF.ul2MaxTime = "";
             BKF.ul2MinTime = "";
-
-            if (radioButtonNormalNull.Checked)
-            {
-                BKF.setAltitudeMode("absolute");
-                MyInterpreter.AnzeigeHoehe = "absolut";
-            }
-            else
-            {
-                BKF.setAltitudeMode("relativeToGround");
-                MyInterpreter.AnzeigeHoehe = "relativeToGround";
-            }
 
             //Minima/Maxima zurücksetzen 
             //wird auch gemacht in BKF.writeLastMark () !!!
