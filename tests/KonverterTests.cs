@@ -134,7 +134,7 @@ namespace MilaZo.Tests
             Hilfe.Rufe(form, "OnRangeChanging", bar, EventArgs.Empty);
 
             Assert.Equal("00:00:03", Hilfe.Feld<TextBox>(form, "textBoxDauer").Text);
-            Assert.Equal("10:00:01", Hilfe.Feld<TextBox>(form, "textBoxStartzeitmanuell").Text);
+            Assert.Equal(Uhrzeit(1), Hilfe.Feld<TextBox>(form, "textBoxStartzeitmanuell").Text);
             Assert.Equal(1 + 4, Hilfe.Csv(form).Length);
             string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "teil.kml");
             Hilfe.Kmz(form, ziel);
