@@ -173,13 +173,17 @@ namespace MilaZo.Tests
                 kommentar.Text = text;
                 Hilfe.Rufe(form, "textBoxDateiKommentar_leave", null, EventArgs.Empty);
             }
-            string[] zeilen = File.ReadAllLines(pfad);
+            string[] zeilen = File.ReadAllLines(pfad, System.Text.Encoding.Default);
             Assert.Equal(new[] { "$KOMMENTAR,Zweiter Flug*" }, zeilen.Where(z => z.Contains("$KOMMENTAR")).ToArray());
             Assert.Equal(6 * 6 + 1, zeilen.Length);
+            // wie der Logger: ein Byte je Zeichen, keine Byte-Order-Mark
+            Assert.Equal((byte)'$', File.ReadAllBytes(pfad)[0]);
 
             Form1 wieder = new Form1(new[] { pfad });
             Assert.Equal("Zweiter Flug", Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Text);
             Assert.False(Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Font.Italic);
+            Assert.Equal(Uhrzeit(0), Hilfe.Feld<TextBox>(wieder, "textBoxStartzeit").Text);
+            Assert.Equal(1 + 6, Hilfe.Csv(wieder).Length);
         }
 
         [Fact]
@@ -225,7 +229,7 @@ namespace MilaZo.Tests
 
             // die Zeile mit falscher Prüfsumme fehlt, die übrigen Positionen bleiben
             Form1 form = Hilfe.Oeffne("checksumme.nmea");
-            Assert.False(form.IsValid(File.ReadAllLines(Hilfe.Feld<string>(form, "filePath"))[17]));
+            Assert.False(form.IsValid(File.ReadAllLines(Hilfe.Feld<string>(form, "filePath"), System.Text.Encoding.Default)[17]));
             Assert.Equal(1 + 5, Hilfe.Csv(form).Length);
         }
 
@@ -238,7 +242,7 @@ namespace MilaZo.Tests
             nmea.PositionReceived += delegate { positionen++; };
             nmea.Von = new DateTime(2026, 12, 14, 10, 0, 2).ToLocalTime();
             nmea.Bis = nmea.Von;
-            foreach (string zeile in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "logger1.nmea")))
+            foreach (string zeile in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "logger1.nmea"), System.Text.Encoding.Default))
                 nmea.Parse(zeile);
             Assert.Equal(1, positionen);
         }
