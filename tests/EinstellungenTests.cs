@@ -218,16 +218,24 @@ namespace MilaZo.Tests
         [Fact]
         public void Telemetrieauswahl_zeigtPassendeTafel_undJetiZaehler()
         {
-            Form1 form = new Form1(new string[0]);
-            Einstellungen einst = Hilfe.Feld<Einstellungen>(form, "myEinstellungen");
-            einst.Einstellung = Satz(1);
-            einst.Gelesen = true;
+            // Karte des Loggers 2 mit Jeti: EX2, EX4, EX21, EX23 und EX24 ausgeblendet, die übrigen 18 gezeigt
+            Einstellungen.struct_Einstellungen satz = Satz(200);
+            satz.u16_Telemetrie_Auswahl = 4;
+            SchreibeKarte("/:\\BRITEVEX GPS-Logger 2 setup", satz);
+            Form1 form = FormMitKarte();
             form.Show();
             ComboBox telemetrie = Hilfe.Feld<ComboBox>(form, "comboBoxTelemetrie_Auswahl");
             Label fasst = Hilfe.Feld<Label>(form, "labelFASSTestSlots");
             GroupBox mlink = Hilfe.Feld<GroupBox>(form, "groupBoxM_Link_Adressen");
             GroupBox jeti = Hilfe.Feld<GroupBox>(form, "groupBoxJetiEXWerte");
+            Label zaehler = Hilfe.Feld<Label>(form, "labelJetiEXWerteaktiviert");
             Hilfe.Feld<TabControl>(form, "TabPageKonverter").SelectedTab = Hilfe.Feld<TabPage>(form, "tabPageEinstellungen");
+
+            // gleich nach dem Laden, ohne Klick
+            Assert.Equal("Jeti Duplex EX", telemetrie.Text);
+            Assert.True(jeti.Visible);
+            Assert.Equal("19 Werte aktiviert", zaehler.Text);
+            Assert.Equal(Color.SteelBlue, Hilfe.Feld<Button>(form, "btnEinstSichern").BackColor);
 
             telemetrie.Text = "FASSTest";
             Assert.True(fasst.Visible);
@@ -239,12 +247,8 @@ namespace MilaZo.Tests
             telemetrie.Text = "Jeti Duplex EX";
             Assert.True(jeti.Visible);
 
-            // wie ein Klick: Mono meldet CheckStateChanged nur beim Setzen von CheckState
-            foreach (CheckBox cb in jeti.Controls.OfType<CheckBox>())
-                cb.CheckState = CheckState.Unchecked;
-            Hilfe.Feld<CheckBox>(form, "checkBoxJetiEX2").CheckState = CheckState.Checked;
-            Hilfe.Feld<CheckBox>(form, "checkBoxJetiEX7").CheckState = CheckState.Checked;
-            Assert.Equal("3 Werte aktiviert", Hilfe.Feld<Label>(form, "labelJetiEXWerteaktiviert").Text);
+            Hilfe.Feld<CheckBox>(form, "checkBoxJetiEX2").Checked = true;
+            Assert.Equal("20 Werte aktiviert", zaehler.Text);
             form.Close();
         }
     }

@@ -1308,7 +1308,7 @@ namespace MilaZo
             this.checkBoxHoehe.Location = new System.Drawing.Point(10, 22);
             this.checkBoxHoehe.Name = "checkBoxHoehe";
             this.checkBoxHoehe.Text = "Höhe [m]";
-            this.checkBoxHoehe.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxHoehe.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // textBoxHoehe
             // 
@@ -1324,7 +1324,7 @@ namespace MilaZo
             this.checkBoxSpeed.Location = new System.Drawing.Point(10, 48);
             this.checkBoxSpeed.Name = "checkBoxSpeed";
             this.checkBoxSpeed.Text = "Speed [km/h]";
-            this.checkBoxSpeed.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxSpeed.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // textBoxSpeed
             // 
@@ -1340,7 +1340,7 @@ namespace MilaZo
             this.checkBoxEntfernung.Location = new System.Drawing.Point(10, 74);
             this.checkBoxEntfernung.Name = "checkBoxEntfernung";
             this.checkBoxEntfernung.Text = "Entfernung [m]";
-            this.checkBoxEntfernung.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxEntfernung.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // textBoxEntfernung
             // 
@@ -1356,7 +1356,7 @@ namespace MilaZo
             this.checkBoxStrecke.Location = new System.Drawing.Point(10, 100);
             this.checkBoxStrecke.Name = "checkBoxStrecke";
             this.checkBoxStrecke.Text = "Strecke [km]";
-            this.checkBoxStrecke.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxStrecke.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // maskedtextBoxStrecke
             // 
@@ -1372,7 +1372,7 @@ namespace MilaZo
             this.checkBoxRxSpannung.Location = new System.Drawing.Point(10, 126);
             this.checkBoxRxSpannung.Name = "checkBoxRxSpannung";
             this.checkBoxRxSpannung.Text = "Rx Spannung [V]";
-            this.checkBoxRxSpannung.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxRxSpannung.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // maskedTextBoxRxSpannung
             // 
@@ -1403,7 +1403,7 @@ namespace MilaZo
             this.checkBoxUlStrom.Location = new System.Drawing.Point(10, 22);
             this.checkBoxUlStrom.Name = "checkBoxUlStrom";
             this.checkBoxUlStrom.Text = "Strom [A]";
-            this.checkBoxUlStrom.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxUlStrom.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // textBoxUlStrom
             // 
@@ -1419,7 +1419,7 @@ namespace MilaZo
             this.checkBoxUlStartSpannung.Location = new System.Drawing.Point(10, 48);
             this.checkBoxUlStartSpannung.Name = "checkBoxUlStartSpannung";
             this.checkBoxUlStartSpannung.Text = "Startspannung [V]";
-            this.checkBoxUlStartSpannung.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxUlStartSpannung.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // maskedTextBoxUlStartSpannung
             // 
@@ -1435,7 +1435,7 @@ namespace MilaZo
             this.checkBoxUlSpannung.Location = new System.Drawing.Point(10, 74);
             this.checkBoxUlSpannung.Name = "checkBoxUlSpannung";
             this.checkBoxUlSpannung.Text = "Spannung [V]";
-            this.checkBoxUlSpannung.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxUlSpannung.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // maskedTextBoxUlSpannung
             // 
@@ -1451,7 +1451,7 @@ namespace MilaZo
             this.checkBoxUlKapazitaet.Location = new System.Drawing.Point(10, 100);
             this.checkBoxUlKapazitaet.Name = "checkBoxUlKapazitaet";
             this.checkBoxUlKapazitaet.Text = "Kapazität [mAh]";
-            this.checkBoxUlKapazitaet.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxUlKapazitaet.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // textBoxUlKapazitaet
             // 
@@ -1777,7 +1777,7 @@ namespace MilaZo
             this.checkBoxJetiEX2.Location = new System.Drawing.Point(10, 20);
             this.checkBoxJetiEX2.Name = "checkBoxJetiEX2";
             this.checkBoxJetiEX2.Text = "Wert 2";
-            this.checkBoxJetiEX2.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX2.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX3
             // 
@@ -1785,7 +1785,7 @@ namespace MilaZo
             this.checkBoxJetiEX3.Location = new System.Drawing.Point(10, 44);
             this.checkBoxJetiEX3.Name = "checkBoxJetiEX3";
             this.checkBoxJetiEX3.Text = "Wert 3";
-            this.checkBoxJetiEX3.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX3.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX4
             // 
@@ -1793,7 +1793,7 @@ namespace MilaZo
             this.checkBoxJetiEX4.Location = new System.Drawing.Point(10, 68);
             this.checkBoxJetiEX4.Name = "checkBoxJetiEX4";
             this.checkBoxJetiEX4.Text = "Wert 4";
-            this.checkBoxJetiEX4.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX4.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX5
             // 
@@ -1801,7 +1801,7 @@ namespace MilaZo
             this.checkBoxJetiEX5.Location = new System.Drawing.Point(10, 92);
             this.checkBoxJetiEX5.Name = "checkBoxJetiEX5";
             this.checkBoxJetiEX5.Text = "Wert 5";
-            this.checkBoxJetiEX5.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX5.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX6
             // 
@@ -1809,7 +1809,7 @@ namespace MilaZo
             this.checkBoxJetiEX6.Location = new System.Drawing.Point(10, 116);
             this.checkBoxJetiEX6.Name = "checkBoxJetiEX6";
             this.checkBoxJetiEX6.Text = "Wert 6";
-            this.checkBoxJetiEX6.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX6.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX7
             // 
@@ -1817,7 +1817,7 @@ namespace MilaZo
             this.checkBoxJetiEX7.Location = new System.Drawing.Point(10, 140);
             this.checkBoxJetiEX7.Name = "checkBoxJetiEX7";
             this.checkBoxJetiEX7.Text = "Wert 7";
-            this.checkBoxJetiEX7.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX7.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX8
             // 
@@ -1825,7 +1825,7 @@ namespace MilaZo
             this.checkBoxJetiEX8.Location = new System.Drawing.Point(128, 20);
             this.checkBoxJetiEX8.Name = "checkBoxJetiEX8";
             this.checkBoxJetiEX8.Text = "Wert 8";
-            this.checkBoxJetiEX8.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX8.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX9
             // 
@@ -1833,7 +1833,7 @@ namespace MilaZo
             this.checkBoxJetiEX9.Location = new System.Drawing.Point(128, 44);
             this.checkBoxJetiEX9.Name = "checkBoxJetiEX9";
             this.checkBoxJetiEX9.Text = "Wert 9";
-            this.checkBoxJetiEX9.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX9.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX10
             // 
@@ -1841,7 +1841,7 @@ namespace MilaZo
             this.checkBoxJetiEX10.Location = new System.Drawing.Point(128, 68);
             this.checkBoxJetiEX10.Name = "checkBoxJetiEX10";
             this.checkBoxJetiEX10.Text = "Wert 10";
-            this.checkBoxJetiEX10.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX10.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX11
             // 
@@ -1849,7 +1849,7 @@ namespace MilaZo
             this.checkBoxJetiEX11.Location = new System.Drawing.Point(128, 92);
             this.checkBoxJetiEX11.Name = "checkBoxJetiEX11";
             this.checkBoxJetiEX11.Text = "Wert 11";
-            this.checkBoxJetiEX11.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX11.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX12
             // 
@@ -1857,7 +1857,7 @@ namespace MilaZo
             this.checkBoxJetiEX12.Location = new System.Drawing.Point(128, 116);
             this.checkBoxJetiEX12.Name = "checkBoxJetiEX12";
             this.checkBoxJetiEX12.Text = "Wert 12";
-            this.checkBoxJetiEX12.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX12.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX13
             // 
@@ -1865,7 +1865,7 @@ namespace MilaZo
             this.checkBoxJetiEX13.Location = new System.Drawing.Point(128, 140);
             this.checkBoxJetiEX13.Name = "checkBoxJetiEX13";
             this.checkBoxJetiEX13.Text = "Wert 13";
-            this.checkBoxJetiEX13.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX13.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX14
             // 
@@ -1873,7 +1873,7 @@ namespace MilaZo
             this.checkBoxJetiEX14.Location = new System.Drawing.Point(246, 20);
             this.checkBoxJetiEX14.Name = "checkBoxJetiEX14";
             this.checkBoxJetiEX14.Text = "Wert 14";
-            this.checkBoxJetiEX14.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX14.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX15
             // 
@@ -1881,7 +1881,7 @@ namespace MilaZo
             this.checkBoxJetiEX15.Location = new System.Drawing.Point(246, 44);
             this.checkBoxJetiEX15.Name = "checkBoxJetiEX15";
             this.checkBoxJetiEX15.Text = "Wert 15";
-            this.checkBoxJetiEX15.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX15.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX16
             // 
@@ -1889,7 +1889,7 @@ namespace MilaZo
             this.checkBoxJetiEX16.Location = new System.Drawing.Point(246, 68);
             this.checkBoxJetiEX16.Name = "checkBoxJetiEX16";
             this.checkBoxJetiEX16.Text = "Wert 16";
-            this.checkBoxJetiEX16.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX16.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX17
             // 
@@ -1897,7 +1897,7 @@ namespace MilaZo
             this.checkBoxJetiEX17.Location = new System.Drawing.Point(246, 92);
             this.checkBoxJetiEX17.Name = "checkBoxJetiEX17";
             this.checkBoxJetiEX17.Text = "Wert 17";
-            this.checkBoxJetiEX17.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX17.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX18
             // 
@@ -1905,7 +1905,7 @@ namespace MilaZo
             this.checkBoxJetiEX18.Location = new System.Drawing.Point(246, 116);
             this.checkBoxJetiEX18.Name = "checkBoxJetiEX18";
             this.checkBoxJetiEX18.Text = "Wert 18";
-            this.checkBoxJetiEX18.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX18.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX19
             // 
@@ -1913,7 +1913,7 @@ namespace MilaZo
             this.checkBoxJetiEX19.Location = new System.Drawing.Point(246, 140);
             this.checkBoxJetiEX19.Name = "checkBoxJetiEX19";
             this.checkBoxJetiEX19.Text = "Wert 19";
-            this.checkBoxJetiEX19.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX19.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX20
             // 
@@ -1921,7 +1921,7 @@ namespace MilaZo
             this.checkBoxJetiEX20.Location = new System.Drawing.Point(364, 20);
             this.checkBoxJetiEX20.Name = "checkBoxJetiEX20";
             this.checkBoxJetiEX20.Text = "Wert 20";
-            this.checkBoxJetiEX20.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX20.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX21
             // 
@@ -1929,7 +1929,7 @@ namespace MilaZo
             this.checkBoxJetiEX21.Location = new System.Drawing.Point(364, 44);
             this.checkBoxJetiEX21.Name = "checkBoxJetiEX21";
             this.checkBoxJetiEX21.Text = "Wert 21";
-            this.checkBoxJetiEX21.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX21.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX22
             // 
@@ -1937,7 +1937,7 @@ namespace MilaZo
             this.checkBoxJetiEX22.Location = new System.Drawing.Point(364, 68);
             this.checkBoxJetiEX22.Name = "checkBoxJetiEX22";
             this.checkBoxJetiEX22.Text = "Wert 22";
-            this.checkBoxJetiEX22.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX22.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX23
             // 
@@ -1945,7 +1945,7 @@ namespace MilaZo
             this.checkBoxJetiEX23.Location = new System.Drawing.Point(364, 92);
             this.checkBoxJetiEX23.Name = "checkBoxJetiEX23";
             this.checkBoxJetiEX23.Text = "Wert 23";
-            this.checkBoxJetiEX23.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX23.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // checkBoxJetiEX24
             // 
@@ -1953,7 +1953,7 @@ namespace MilaZo
             this.checkBoxJetiEX24.Location = new System.Drawing.Point(364, 116);
             this.checkBoxJetiEX24.Name = "checkBoxJetiEX24";
             this.checkBoxJetiEX24.Text = "Wert 24";
-            this.checkBoxJetiEX24.CheckStateChanged += new System.EventHandler(this.CheckStateChanged);
+            this.checkBoxJetiEX24.CheckedChanged += new System.EventHandler(this.CheckStateChanged);
             // 
             // labelJetiEXWerteaktiviert
             // 
