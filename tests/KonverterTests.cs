@@ -33,6 +33,21 @@ namespace MilaZo.Tests
             return doc;
         }
 
+        /// <summary>
+        /// Klickt den Knopf und speichert im Dialog unter name neben dem Log; gibt den Pfad zurück.
+        /// </summary>
+        static string Klicke(Form1 form, string klick, string name)
+        {
+            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), name);
+            Hilfe.Speichern(form, klick, ziel);
+            return ziel;
+        }
+
+        static string[] Csv(Form1 form, string name)
+        {
+            return File.ReadAllLines(Klicke(form, "btnCsv_Click", name), System.Text.Encoding.Unicode);
+        }
+
         static XmlNodeList Placemarks(XmlDocument doc, string ordner)
         {
             return doc.SelectNodes("//Folder[starts-with(name,'" + ordner + "')]/Placemark");
@@ -75,9 +90,7 @@ namespace MilaZo.Tests
             Assert.Equal(6, Hilfe.Feld<ZedGraph.ZedGraphControl>(form, "zg1").GraphPane.CurveList["Motorsensor"].Points.Count);
             Assert.Contains("Motorsensor (GPS2) ENL", Hilfe.Feld<ComboBox>(form, "comboBoxFarbe").Items.Cast<string>());
 
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "flug2.kml");
-            Hilfe.Kmz(form, ziel);
-            XmlDocument doc = LeseKml(ziel);
+            XmlDocument doc = LeseKml(Klicke(form, "ParseButton_Click", "flug2.kml"));
             Assert.Equal(6 + 1, Placemarks(doc, "Details").Count);
             Assert.Contains("Noise 79 ENL", Placemarks(doc, "Details")[0].SelectSingleNode("description").InnerText);
             Assert.Equal("UniLog 2", Hilfe.Feld<Label>(form, "labelMMUnilog").Text);
@@ -89,8 +102,8 @@ namespace MilaZo.Tests
         public void Kmz_enthaeltDetailsSpurMaximaEndeUndIcon()
         {
             Form1 form = Hilfe.Oeffne("logger1.nmea");
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "flug.kmz");
-            Hilfe.Kmz(form, ziel, true);
+            Hilfe.Feld<CheckBox>(form, "IconsLocal").Checked = true;
+            string ziel = Klicke(form, "ParseButton_Click", "flug.kmz");
 
             using (ZipFile zip = new ZipFile(ziel))
                 Assert.NotNull(zip.GetEntry("plane.png"));
@@ -104,6 +117,9 @@ namespace MilaZo.Tests
             string spur = doc.SelectSingleNode("//Placemark[name='Höhe']/LineString/coordinates").InnerText;
             Assert.StartsWith("11.51", spur);
             Assert.True(spur.Trim().Split(' ').Length >= 6);
+            // die Spur hat den Höhenmodus der Punkte
+            string modus = doc.SelectSingleNode("//Placemark[name='Höhe']/LineString/altitudeMode").InnerText;
+            Assert.All(details.Cast<XmlNode>(), p => Assert.Equal(modus, p.SelectSingleNode("Point/altitudeMode").InnerText));
 
             XmlNodeList maxima = Placemarks(doc, "Maxima");
             Assert.Contains(maxima.Cast<XmlNode>(), p => p.SelectSingleNode("name").InnerText == "Höhe NN max.  " + (55.3).ToString() + " m");
@@ -117,7 +133,7 @@ namespace MilaZo.Tests
         public void Csv_KopfUndEineZeileJePosition()
         {
             Form1 form = Hilfe.Oeffne("logger1.nmea");
-            string[] csv = Hilfe.Csv(form);
+            string[] csv = Csv(form, "flug.csv");
             Assert.Equal(1 + 6, csv.Length);
             Assert.StartsWith(BuildCsvFile.CSVKOPF, csv[0]);
             Assert.Contains("UNILOG A1 [°C]", csv[0]);
@@ -135,14 +151,12 @@ namespace MilaZo.Tests
 
             Assert.Equal("00:00:03", Hilfe.Feld<TextBox>(form, "textBoxDauer").Text);
             Assert.Equal(Uhrzeit(1), Hilfe.Feld<TextBox>(form, "textBoxStartzeitmanuell").Text);
-            Assert.Equal(1 + 4, Hilfe.Csv(form).Length);
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "teil.kml");
-            Hilfe.Kmz(form, ziel);
-            Assert.Equal(4 + 1, Placemarks(LeseKml(ziel), "Details").Count);
+            Assert.Equal(1 + 4, Csv(form, "teil.csv").Length);
+            Assert.Equal(4 + 1, Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "teil.kml")), "Details").Count);
 
             Hilfe.Rufe(form, "buttonZeitZurück_Click", null, EventArgs.Empty);
             Assert.Equal("00:00:05", Hilfe.Feld<TextBox>(form, "textBoxDauer").Text);
-            Assert.Equal(1 + 6, Hilfe.Csv(form).Length);
+            Assert.Equal(1 + 6, Csv(form, "ganz.csv").Length);
         }
 
         [Fact]
@@ -152,9 +166,7 @@ namespace MilaZo.Tests
             Hilfe.Feld<RadioButton>(form, "radioButtonNormalNull").Checked = true;
             TextBox starthoehe = Hilfe.Feld<TextBox>(form, "textBoxStartHoehe");
             starthoehe.Text = "645.4";
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "hoch.kml");
-            Hilfe.Kmz(form, ziel);
-            Assert.EndsWith(",645.4", Placemarks(LeseKml(ziel), "Details")[0].SelectSingleNode("Point/coordinates").InnerText);
+            Assert.EndsWith(",645.4", Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "hoch.kml")), "Details")[0].SelectSingleNode("Point/coordinates").InnerText);
 
             Hilfe.Rufe(form, "buttonStartHZurück_Click", null, EventArgs.Empty);
             Assert.Equal("545.4", starthoehe.Text);
@@ -183,7 +195,7 @@ namespace MilaZo.Tests
             Assert.Equal("Zweiter Flug", Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Text);
             Assert.False(Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Font.Italic);
             Assert.Equal(Uhrzeit(0), Hilfe.Feld<TextBox>(wieder, "textBoxStartzeit").Text);
-            Assert.Equal(1 + 6, Hilfe.Csv(wieder).Length);
+            Assert.Equal(1 + 6, Csv(wieder, "wieder.csv").Length);
         }
 
         [Fact]
@@ -214,7 +226,7 @@ namespace MilaZo.Tests
             Assert.True(Hilfe.Feld<bool>(form, "Setupzeile_gefunden"));
             Assert.Equal(Uhrzeit(0), Hilfe.Feld<TextBox>(form, "textBoxStartzeit").Text);
             Assert.Equal("545.4", Hilfe.Feld<TextBox>(form, "textBoxStartHoehe").Text);
-            Assert.Equal(1 + 3, Hilfe.Csv(form).Length);
+            Assert.Equal(1 + 3, Csv(form, "setup.csv").Length);
         }
 
         [Fact]
@@ -230,7 +242,7 @@ namespace MilaZo.Tests
             // die Zeile mit falscher Prüfsumme fehlt, die übrigen Positionen bleiben
             Form1 form = Hilfe.Oeffne("checksumme.nmea");
             Assert.False(form.IsValid(File.ReadAllLines(Hilfe.Feld<string>(form, "filePath"), System.Text.Encoding.Default)[17]));
-            Assert.Equal(1 + 5, Hilfe.Csv(form).Length);
+            Assert.Equal(1 + 5, Csv(form, "pruef.csv").Length);
         }
 
         [Fact]
@@ -252,9 +264,7 @@ namespace MilaZo.Tests
         {
             Form1 form = Hilfe.Oeffne("logger1.nmea");
             typeof(Form1).GetField("maxHDOP", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, 1.0);
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), "hdop.kml");
-            Hilfe.Kmz(form, ziel);
-            string[] namen = Placemarks(LeseKml(ziel), "Maxima").Cast<XmlNode>().Select(p => p.SelectSingleNode("name").InnerText).ToArray();
+            string[] namen = Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "hdop.kml")), "Maxima").Cast<XmlNode>().Select(p => p.SelectSingleNode("name").InnerText).ToArray();
             Assert.DoesNotContain(namen, n => n.StartsWith("Höhe NN") || n.StartsWith("Speed") || n.StartsWith("GPS"));
             Assert.Contains(namen, n => n.StartsWith("UNILOG max."));
         }
