@@ -46,11 +46,12 @@ namespace MilaZo.Tests
 
         /// <summary>
         /// Ruft den Klick-Handler wie ein Klick und beantwortet den Speichern-Dialog, den er öffnet, mit
-        /// ziel: unter Mono ist der Dialog ein verwaltetes Formular, dessen Dateinamen-Feld ein Timer füllt
-        /// und dessen Speichern-Knopf er drückt.
+        /// name neben dem Log; gibt den Pfad zurück. Unter Mono ist der Dialog ein verwaltetes Formular,
+        /// dessen Dateinamen-Feld ein Timer füllt und dessen Speichern-Knopf er drückt.
         /// </summary>
-        public static void Speichern(Form1 form, string klick, string ziel)
+        public static string Speichern(Form1 form, string klick, string name)
         {
+            string ziel = Path.Combine(Path.GetDirectoryName(Feld<string>(form, "filePath")), name);
             // parseNmeaFile kopiert plane.png von neben der exe, und die exe ist hier der Testhost
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "plane.png"),
                 Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "plane.png"), true);
@@ -69,6 +70,7 @@ namespace MilaZo.Tests
                 timer.Start();
                 Rufe(form, klick, null, EventArgs.Empty);
             }
+            return ziel;
         }
     }
 }

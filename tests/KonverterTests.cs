@@ -33,19 +33,9 @@ namespace MilaZo.Tests
             return doc;
         }
 
-        /// <summary>
-        /// Klickt den Knopf und speichert im Dialog unter name neben dem Log; gibt den Pfad zurück.
-        /// </summary>
-        static string Klicke(Form1 form, string klick, string name)
-        {
-            string ziel = Path.Combine(Path.GetDirectoryName(Hilfe.Feld<string>(form, "filePath")), name);
-            Hilfe.Speichern(form, klick, ziel);
-            return ziel;
-        }
-
         static string[] Csv(Form1 form, string name)
         {
-            return File.ReadAllLines(Klicke(form, "btnCsv_Click", name), System.Text.Encoding.Unicode);
+            return File.ReadAllLines(Hilfe.Speichern(form, "btnCsv_Click", name), System.Text.Encoding.Unicode);
         }
 
         static XmlNodeList Placemarks(XmlDocument doc, string ordner)
@@ -90,7 +80,7 @@ namespace MilaZo.Tests
             Assert.Equal(6, Hilfe.Feld<ZedGraph.ZedGraphControl>(form, "zg1").GraphPane.CurveList["Motorsensor"].Points.Count);
             Assert.Contains("Motorsensor (GPS2) ENL", Hilfe.Feld<ComboBox>(form, "comboBoxFarbe").Items.Cast<string>());
 
-            XmlDocument doc = LeseKml(Klicke(form, "ParseButton_Click", "flug2.kml"));
+            XmlDocument doc = LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "flug2.kml"));
             Assert.Equal(6 + 1, Placemarks(doc, "Details").Count);
             Assert.Contains("Noise 79 ENL", Placemarks(doc, "Details")[0].SelectSingleNode("description").InnerText);
             Assert.Equal("UniLog 2", Hilfe.Feld<Label>(form, "labelMMUnilog").Text);
@@ -103,7 +93,7 @@ namespace MilaZo.Tests
         {
             Form1 form = Hilfe.Oeffne("logger1.nmea");
             Hilfe.Feld<CheckBox>(form, "IconsLocal").Checked = true;
-            string ziel = Klicke(form, "ParseButton_Click", "flug.kmz");
+            string ziel = Hilfe.Speichern(form, "ParseButton_Click", "flug.kmz");
 
             using (ZipFile zip = new ZipFile(ziel))
                 Assert.NotNull(zip.GetEntry("plane.png"));
@@ -152,7 +142,7 @@ namespace MilaZo.Tests
             Assert.Equal("00:00:03", Hilfe.Feld<TextBox>(form, "textBoxDauer").Text);
             Assert.Equal(Uhrzeit(1), Hilfe.Feld<TextBox>(form, "textBoxStartzeitmanuell").Text);
             Assert.Equal(1 + 4, Csv(form, "teil.csv").Length);
-            Assert.Equal(4 + 1, Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "teil.kml")), "Details").Count);
+            Assert.Equal(4 + 1, Placemarks(LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "teil.kml")), "Details").Count);
 
             Hilfe.Rufe(form, "buttonZeitZurück_Click", null, EventArgs.Empty);
             Assert.Equal("00:00:05", Hilfe.Feld<TextBox>(form, "textBoxDauer").Text);
@@ -166,7 +156,7 @@ namespace MilaZo.Tests
             Hilfe.Feld<RadioButton>(form, "radioButtonNormalNull").Checked = true;
             TextBox starthoehe = Hilfe.Feld<TextBox>(form, "textBoxStartHoehe");
             starthoehe.Text = "645.4";
-            Assert.EndsWith(",645.4", Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "hoch.kml")), "Details")[0].SelectSingleNode("Point/coordinates").InnerText);
+            Assert.EndsWith(",645.4", Placemarks(LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "hoch.kml")), "Details")[0].SelectSingleNode("Point/coordinates").InnerText);
 
             Hilfe.Rufe(form, "buttonStartHZurück_Click", null, EventArgs.Empty);
             Assert.Equal("545.4", starthoehe.Text);
@@ -264,7 +254,7 @@ namespace MilaZo.Tests
         {
             Form1 form = Hilfe.Oeffne("logger1.nmea");
             typeof(Form1).GetField("maxHDOP", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, 1.0);
-            string[] namen = Placemarks(LeseKml(Klicke(form, "ParseButton_Click", "hdop.kml")), "Maxima").Cast<XmlNode>().Select(p => p.SelectSingleNode("name").InnerText).ToArray();
+            string[] namen = Placemarks(LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "hdop.kml")), "Maxima").Cast<XmlNode>().Select(p => p.SelectSingleNode("name").InnerText).ToArray();
             Assert.DoesNotContain(namen, n => n.StartsWith("Höhe NN") || n.StartsWith("Speed") || n.StartsWith("GPS"));
             Assert.Contains(namen, n => n.StartsWith("UNILOG max."));
         }
