@@ -166,7 +166,8 @@ namespace MilaZo.Tests
         [Fact]
         public void Kommentar_wirdAngehaengtUndErsetzt()
         {
-            Form1 form = Hilfe.Oeffne("logger1.nmea");
+            // mit Setupzeile: das Ersetzen schreibt das ganze Log neu
+            Form1 form = Hilfe.Oeffne("setup.nmea");
             string pfad = Hilfe.Feld<string>(form, "filePath");
             TextBox kommentar = Hilfe.Feld<TextBox>(form, "textBoxDateiKommentar");
             foreach (string text in new[] { "Erster Flug", "Zweiter Flug" })
@@ -177,7 +178,7 @@ namespace MilaZo.Tests
             }
             string[] zeilen = File.ReadAllLines(pfad, System.Text.Encoding.Default);
             Assert.Equal(new[] { "$KOMMENTAR,Zweiter Flug*" }, zeilen.Where(z => z.Contains("$KOMMENTAR")).ToArray());
-            Assert.Equal(6 * 6 + 1, zeilen.Length);
+            Assert.Equal(1 + 3 * 6 + 1, zeilen.Length);
             // wie der Logger: ein Byte je Zeichen, keine Byte-Order-Mark
             Assert.Equal((byte)'$', File.ReadAllBytes(pfad)[0]);
 
@@ -185,7 +186,7 @@ namespace MilaZo.Tests
             Assert.Equal("Zweiter Flug", Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Text);
             Assert.False(Hilfe.Feld<TextBox>(wieder, "textBoxDateiKommentar").Font.Italic);
             Assert.Equal(Uhrzeit(0), Hilfe.Feld<TextBox>(wieder, "textBoxStartzeit").Text);
-            Assert.Equal(1 + 6, Csv(wieder, "wieder.csv").Length);
+            Assert.Equal(1 + 3, Csv(wieder, "wieder.csv").Length);
         }
 
         [Fact]

@@ -672,6 +672,7 @@ namespace MilaZo
                             {
                                 string line;
                                 StreamWriter sw = new StreamWriter(File.Open(KmzFileName + ".temp", FileMode.OpenOrCreate), Encoding.Default);
+                                sw.NewLine = "\r\n"; // CR LF wie der Logger, sonst ist die Setupzeile keine 201 Zeichen mehr lang
                                 while ((line = sr.ReadLine()) != null)
                                 {
                                     if (!line.Contains("$KOMMENTAR"))
