@@ -277,13 +277,16 @@ namespace MilaZo.Tests
         }
 
         [Theory]
-        [InlineData("Steigen (GPS) m/s", 2, -2.8, 3.5)]
-        [InlineData("Spannung (UNILOG) V", 1, 14.3, 15.3)]
-        [InlineData("4 (MLINK) 1.0 A", 4, 1.0, 3.5)]
-        [InlineData("Speed (GPS) km/h", 7, 5 * 1.852, 32.4 * 1.852)]
-        public void Farbindex(string eintrag, int index, double von, double bis)
+        [InlineData("logger1.nmea", "Steigen (GPS) m/s", 2, -2.8, 3.5)]
+        [InlineData("logger1.nmea", "Spannung (UNILOG) V", 1, 14.3, 15.3)]
+        [InlineData("logger1.nmea", "4 (MLINK) 1.0 A", 4, 1.0, 3.5)]
+        [InlineData("logger1.nmea", "Speed (GPS) km/h", 7, 5 * 1.852, 32.4 * 1.852)]
+        // Logger 2: $SMGPS und $SMGPS2 nebeneinander, jede Gruppe nur aus ihrem Satz
+        [InlineData("logger2.nmea", "Rx Spannung (GPS) VRx", 3, 4.95, 4.95)]
+        [InlineData("logger2.nmea", "Beschl.X (GPS2) g", 1, 0.20, 0.25)]
+        public void Farbindex(string datei, string eintrag, int index, double von, double bis)
         {
-            Form1 form = Hilfe.Oeffne("logger1.nmea");
+            Form1 form = Hilfe.Oeffne(datei);
             object[] a = { eintrag, null, null, null, null, null, null, null };
             Hilfe.Rufe(form, "parseForHighlightRange", a);
             Assert.Equal(index, (int)a[3]);

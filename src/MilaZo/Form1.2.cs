@@ -126,9 +126,10 @@ namespace MilaZo
                         {
                             zeilen = zeilen + 1;
                             // The sentence is matched by the first three letters of the group
-                            // anywhere in the line, e.g. "GGA", "RMC", "GPS", "UNI", "UL2" or
-                            // "MLI".
-                            if (line.Contains(segs2[1].Substring(0, 3)))
+                            // anywhere in the line, e.g. "GGA", "RMC", "UNI", "UL2" or "MLI".
+                            // "GPS" would match $SMGPS and $SMGPS2 lines alike, so the two GPS
+                            // groups match "SMGPS," and "SMGPS2,".
+                            if (line.Contains(segs2[1].StartsWith("GPS)") ? "SMGPS," : segs2[1].StartsWith("GPS2") ? "SMGPS2," : segs2[1].Substring(0, 3)))
                             {
                                 string[] values = line.Split(',');
                                 // Lines with an empty third field are not counted in the range.
