@@ -117,6 +117,12 @@ namespace MilaZo.Tests
             Assert.StartsWith((55.3).ToString() + " m", Hilfe.Feld<TextBox>(form, "textBoxSmgpsMaxima").Text);
             Assert.Contains("12,5 V", Hilfe.Feld<TextBox>(form, "textBoxMlinkMaxima").Text.Replace('.', ','));
             Assert.Contains("°C", Hilfe.Feld<TextBox>(form, "textBoxUnilogMaxima").Text);
+
+            // nach Speed gefärbt: der Bereich beginnt bei 5 Knoten, auch die schnellsten Punkte haben
+            // eine Farbe aus acht Hex-Ziffern
+            Hilfe.Feld<ComboBox>(form, "comboBoxFarbe").Text = "Speed (GPS) km/h";
+            Assert.All(Placemarks(LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "speed.kml")), "Details").Cast<XmlNode>(),
+                p => Assert.Matches("^[0-9a-f]{8}$", p.SelectSingleNode("Style/IconStyle/color").InnerText));
         }
 
         [Fact]

@@ -1578,9 +1578,10 @@ namespace MilaZo
             }
             // Example: with ColorFactor 2 and 100 m above start, the value is 50, and 255-50 = 205
             // = "cd", which gives "ff00cdff". Green falls as the value rises, so the icon goes
-            // from yellow toward red.
+            // from yellow toward red. Values outside 0..255, e.g. below the start altitude,
+            // are held at the ends, so the channel keeps two hex digits.
             double value = (height2 / ColorFactor);
-            long lvalue = Convert.ToInt16(value);
+            long lvalue = Convert.ToInt16(Math.Min(255, Math.Max(0, value)));
             long lcolor = 255 - lvalue;
             return "ff00" + lcolor.ToString("x2") + "ff";
         }
@@ -1591,7 +1592,9 @@ namespace MilaZo
             double height2;
             double.TryParse(height, NumberStyles.Float, cultureInfo, out height2);
             double value = (height2 / ColorFactor);
-            long lvalue = Convert.ToInt32(value);
+            // The span starts at the lowest speed, not at 0, so faster points can pass 255; they
+            // are held at the ends like the height.
+            long lvalue = Convert.ToInt32(Math.Min(255, Math.Max(0, value)));
             long lcolor = 255 - lvalue;
             return "ff00" + lcolor.ToString("x2") + "ff";
         }
