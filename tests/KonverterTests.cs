@@ -203,6 +203,14 @@ namespace MilaZo.Tests
             Assert.Equal("12", Hilfe.Feld<TextBox>(form, "MaximumError").Text);
             Hilfe.Feld<TextBox>(form, "MaximumError").Text = "18";
             Assert.Equal("3", Hilfe.Feld<TextBox>(form, "MaximumDOP").Text);
+
+            // beim Tippen: das Komma bleibt stehen, ein Buchstabe wird 0
+            Hilfe.Feld<TextBox>(form, "MaximumDOP").Text = "2,";
+            Assert.Equal("2,", Hilfe.Feld<TextBox>(form, "MaximumDOP").Text);
+            Assert.Equal("12", Hilfe.Feld<TextBox>(form, "MaximumError").Text);
+            Hilfe.Feld<TextBox>(form, "MaximumError").Text = "x";
+            Assert.Equal("0", Hilfe.Feld<TextBox>(form, "MaximumError").Text);
+            Assert.Equal("0", Hilfe.Feld<TextBox>(form, "MaximumDOP").Text);
         }
 
         [Fact]

@@ -172,23 +172,28 @@ namespace MilaZo
 
         private void MaximumDOP_TextChanged(object sender, System.EventArgs e)
         {
-            if (MaximumDOP.Text == "")
+            double mHDOP;
+            // leer oder keine Zahl gilt als 0
+            if (!double.TryParse(MaximumDOP.Text, out mHDOP))
                 MaximumDOP.Text = "0";
 
-            double mHDOP = double.Parse(MaximumDOP.Text);
-            //convert to accuracy
+            //convert to accuracy; das andere Feld schreibt dabei nicht zurück, sonst verschwände beim Tippen z.B. das Komma von "2,"
+            MaximumError.TextChanged -= MaximumError_TextChanged;
             MaximumError.Text = System.Convert.ToString(mHDOP * 6);
+            MaximumError.TextChanged += MaximumError_TextChanged;
         }
 
         private void MaximumError_TextChanged(object sender, System.EventArgs e)
         {
-            if (MaximumError.Text == "")
+            double mLocalErr;
+            //meterortung in m (accuracy); leer oder keine Zahl gilt als 0
+            if (!double.TryParse(MaximumError.Text, out mLocalErr))
                 MaximumError.Text = "0";
 
-            //meterortung in m (accuracy)
-            double mLocalErr = double.Parse(MaximumError.Text); 
             //convert to hdop values
+            MaximumDOP.TextChanged -= MaximumDOP_TextChanged;
             MaximumDOP.Text = System.Convert.ToString(mLocalErr/6);
+            MaximumDOP.TextChanged += MaximumDOP_TextChanged;
         }
 
         #endregion
