@@ -262,6 +262,17 @@ namespace MilaZo.Tests
             foreach (string zeile in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "logger1.nmea"), System.Text.Encoding.Default))
                 nmea.Parse(zeile);
             Assert.Equal(1, positionen);
+
+            // Sekundenbruchteile mit zwei und vier Stellen sind Tausendstel wie die drei Stellen des Loggers
+            string zeit = null;
+            nmea.PositionReceived += (z, s, h, la, lo, b, g1, g2, m, u, a, c, f, ge, mo, v, p) => zeit = z;
+            nmea.Bis = nmea.Von.AddSeconds(1);
+            foreach (string bruch in new[] { "25", "2500" })
+            {
+                nmea.ParseGPRMC("$GPRMC,100002." + bruch + ",A,4807.0400,N,01131.0020,E,20.0,90.0,141226,,*00");
+                nmea.ParseSMGPS("$SMGPS,39.6 m,3.5 m/s*00");
+                Assert.EndsWith(".250", zeit);
+            }
         }
 
         [Fact]

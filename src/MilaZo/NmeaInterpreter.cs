@@ -258,14 +258,14 @@ namespace MilaZo
 
 			if (words[1] != "")
 			{
-				// Time is hhmmss[.sss]; the millisecond digits start at index 7, e.g. "123519.250"
-				// gives 250 ms.
+				// Time is hhmmss[.sss]; the fraction digits start at index 7 and count as thousandths
+				// whatever their number, e.g. "123519.250" and "123519.25" give 250 ms.
 				int SatelliteHour = Convert.ToInt32(words[1].Substring(0, 2));
 				int SatelliteMinute = Convert.ToInt32(words[1].Substring(2, 2));
 				int SatelliteSecond = Convert.ToInt32(words[1].Substring(4, 2));
 				int SatelliteMillisecond = 0;
 				if (words[1].Length > 7)
-					SatelliteMillisecond = Convert.ToInt32(words[1].Substring(7));
+					SatelliteMillisecond = Convert.ToInt32(words[1].Substring(7).PadRight(3, '0').Substring(0, 3));
 
 				// Date is ddmmyy and the year is always taken as 20yy; a non-empty time requires
 				// word 9 to hold a date.
