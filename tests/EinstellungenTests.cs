@@ -14,6 +14,7 @@ namespace MilaZo.Tests
     public class EinstellungenTests : IDisposable
     {
         const string Setup1 = "/:\\BRITEVEX GPS-Logger setup";
+        readonly System.Globalization.CultureInfo kultur = System.Globalization.CultureInfo.CurrentCulture;
 
         public EinstellungenTests()
         {
@@ -27,6 +28,7 @@ namespace MilaZo.Tests
                 if (Directory.Exists(ordner))
                     Directory.Delete(ordner, true);
             Settings.Default.Reset();
+            System.Threading.Thread.CurrentThread.CurrentCulture = kultur;
         }
 
         /// <summary>
@@ -173,10 +175,11 @@ namespace MilaZo.Tests
         }
 
         [Theory]
-        [InlineData(200, "GPS-Logger 2", true)]
-        [InlineData(1, "GPS-Logger 1", false)]
-        public void FillFieldsUndReadFields_sindUmkehrungen(ushort hardware, string logger, bool ex20)
+        [InlineData(200, "GPS-Logger 2", true, "de-DE")]
+        [InlineData(1, "GPS-Logger 1", false, "en-US")]
+        public void FillFieldsUndReadFields_sindUmkehrungen(ushort hardware, string logger, bool ex20, string kulturName)
         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(kulturName);
             Form1 form = new Form1(new string[0]);
             Einstellungen einst = Hilfe.Feld<Einstellungen>(form, "myEinstellungen");
             Einstellungen.struct_Einstellungen satz = Satz(hardware);

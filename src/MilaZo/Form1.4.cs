@@ -589,7 +589,8 @@ namespace MilaZo
             #endregion
 
             #region Firmwareversion
-            myEinstellung.u16_Firmwareversion = Convert.ToUInt16(Convert.ToDouble(TextBoxFirmwareversion.Text));
+            // fillFields zeigt 123 als "1.23", mit Punkt unter jeder Kultur
+            myEinstellung.u16_Firmwareversion = Convert.ToUInt16(Convert.ToDouble(TextBoxFirmwareversion.Text, cultureInfo) * 100);
             #endregion
 
             #region Datenrate
