@@ -253,9 +253,10 @@ namespace MilaZo
         [STAThread]
         private void DisplayData(MessageType type, string msg)
         {
-            // DataReceived runs on a worker thread, so the text box is only touched through Invoke
-            // on its UI thread.
-            _displayWindow.Invoke(new EventHandler(delegate
+            // DataReceived runs on a worker thread, so the text box is only touched on its UI
+            // thread. From the worker it is BeginInvoke, which does not wait: Invoke would wait for
+            // the UI thread while close waits there for the worker.
+            EventHandler anzeigen = new EventHandler(delegate
             {
                 // Terminal control sequences are removed before "[" is replaced below; in the
                 // other order their "[" would become ">" and they would no longer match.
@@ -270,7 +271,11 @@ namespace MilaZo
                 msg = Regex.Replace(msg, Regex.Escape("`"), "°");
                 // Replaces the whole text, so only the latest block is shown.
                 _displayWindow.Text = msg;
-            }));
+            });
+            if (_displayWindow.InvokeRequired)
+                _displayWindow.BeginInvoke(anzeigen);
+            else
+                anzeigen(this, EventArgs.Empty);
         }
 
         public void close()
@@ -279,6 +284,7 @@ namespace MilaZo
             {
                 comPort.Close();
             }
+            _isOpen = false;
         }
 
         public string[] listPorts()
