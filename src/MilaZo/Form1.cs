@@ -822,7 +822,11 @@ namespace MilaZo
 
 			if (e.Error != null)
 			{
-				throw e.Error;
+				// als Meldung wie bei der Firmware-Suche; aus diesem Ereignis geworfen, beendete es das Programm
+				MessageBox.Show("Es konnte nicht online nach Updates gesucht werden." +
+					"\r\n" +
+					"Bitte überprüfen Sie Ihre Internetverbindung."
+					, "Update Suche fehlgeschlagen!");
 			}
 		}
 
@@ -887,8 +891,8 @@ namespace MilaZo
 				comboBoxCOMPort.Text = port;
 			}
 			Cursor.Current = Cursors.Default;
-			textBoxComMessage.Text = "Comport geöffnet";
-			richTextBox_Hinweis_Stromversorgung.Visible = false;
+			textBoxComMessage.Text = port != "" ? "Comport geöffnet" : "Comport Fehler";
+			richTextBox_Hinweis_Stromversorgung.Visible = port == "";
 		}
 
 		#endregion //com reg vorne
