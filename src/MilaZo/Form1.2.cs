@@ -529,7 +529,7 @@ namespace MilaZo
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                myEinstellungen.ExportDir = saveFileDialog1.FileName;
+                myEinstellungen.ExportDir = Path.GetDirectoryName(saveFileDialog1.FileName);
                 return saveFileDialog1.FileName;
             }
             saveFileDialog1.Dispose();
@@ -672,7 +672,7 @@ namespace MilaZo
                             using (StreamReader sr = new StreamReader(KmzFileName + ".nmea", System.Text.Encoding.Default))
                             {
                                 string line;
-                                StreamWriter sw = new StreamWriter(File.Open(KmzFileName + ".temp", FileMode.OpenOrCreate), Encoding.Default);
+                                StreamWriter sw = new StreamWriter(File.Open(KmzFileName + ".temp", FileMode.Create), Encoding.Default);
                                 sw.NewLine = "\r\n"; // CR LF wie der Logger, sonst ist die Setupzeile keine 201 Zeichen mehr lang
                                 while ((line = sr.ReadLine()) != null)
                                 {

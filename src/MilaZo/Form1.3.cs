@@ -29,7 +29,7 @@ namespace MilaZo
 
             if (_dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                myEinstellungen.ExportDir = _dialog.FileName;
+                myEinstellungen.ExportDir = Path.GetDirectoryName(_dialog.FileName);
                 return _dialog.FileName;
             }
 
