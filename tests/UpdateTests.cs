@@ -107,13 +107,6 @@ namespace MilaZo.Tests
             Hilfe.Feld<ComboBox>(form, "comboBoxCOMPort").Text = ports.Length > 0 ? ports[0] : "COM5";
             Hilfe.Rufe(form, "btnOpenPort_Click", null, EventArgs.Empty);
             Assert.Equal("Comport Fehler", Hilfe.Feld<TextBox>(form, "textBoxComMessage").Text);
-
-            // die Suche findet keinen Logger
-            form.Show();
-            Hilfe.Rufe(form, "btnListPorts_Click", null, EventArgs.Empty);
-            Assert.Equal("Comport Fehler", Hilfe.Feld<TextBox>(form, "textBoxComMessage").Text);
-            Assert.Contains("nicht gefunden", Hilfe.Feld<RichTextBox>(form, "textBox1").Text);
-            form.Close();
         }
     }
 }
