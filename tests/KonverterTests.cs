@@ -80,8 +80,13 @@ namespace MilaZo.Tests
             Assert.Equal(6, Hilfe.Feld<ZedGraph.ZedGraphControl>(form, "zg1").GraphPane.CurveList["Motorsensor"].Points.Count);
             Assert.Contains("Motorsensor (GPS2) ENL", Hilfe.Feld<ComboBox>(form, "comboBoxFarbe").Items.Cast<string>());
 
+            // gefärbt nach einem Wert aus $SMGPS2: verschiedene Farben, auch die Endmarke mit acht Hex-Ziffern
+            Hilfe.Feld<ComboBox>(form, "comboBoxFarbe").Text = "Beschl.X (GPS2) g";
             XmlDocument doc = LeseKml(Hilfe.Speichern(form, "ParseButton_Click", "flug2.kml"));
             Assert.Equal(6 + 1, Placemarks(doc, "Details").Count);
+            string[] farben = Placemarks(doc, "Details").Cast<XmlNode>().Select(p => p.SelectSingleNode("Style/IconStyle/color").InnerText).ToArray();
+            Assert.All(farben, f => Assert.Matches("^[0-9a-f]{8}$", f));
+            Assert.Equal(6 + 1, farben.Distinct().Count());
             Assert.Contains("Noise 79 ENL", Placemarks(doc, "Details")[0].SelectSingleNode("description").InnerText);
             Assert.Equal("UniLog 2", Hilfe.Feld<Label>(form, "labelMMUnilog").Text);
             Assert.Contains("999", Hilfe.Feld<TextBox>(form, "textBoxSmgpsMaxima").Text);

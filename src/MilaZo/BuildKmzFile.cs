@@ -1653,16 +1653,17 @@ namespace MilaZo
 			
             if (highlightString.Contains("Motorsensor") && h[0] == "999") return Motorsensor999Color;          
             // Below zero the red channel falls instead. For example, -20 with ColorFactor 2 gives
-            // 255-10 = 245, or "fffffff5": white shading toward cyan.
+            // 255-10 = 245, or "fffffff5": white shading toward cyan. Beyond 255 steps, as for the
+            // end mark's "min ~ max" text, the value is held at the end like the height.
             if (value < 0) 
             {
-                lvalue = Convert.ToInt32(value / ColorFactor);
+                lvalue = Convert.ToInt32(Math.Max(-255, value / ColorFactor));
                 long lcolor = 255+lvalue;
                 return "ffffff" + lcolor.ToString("x2");
             }
             else
             {
-                lvalue = Convert.ToInt32(value / ColorFactor);
+                lvalue = Convert.ToInt32(Math.Min(255, value / ColorFactor));
                 long lcolor = 255 - lvalue;
                 return "ff00" + lcolor.ToString("x2") + "ff";
             }
