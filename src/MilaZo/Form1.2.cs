@@ -526,15 +526,16 @@ namespace MilaZo
             saveFileDialog1.Title = "Wohin soll die Datei gespeichert werden?";
             saveFileDialog1.InitialDirectory = myEinstellungen.ExportDir;
             saveFileDialog1.FileName = Path.GetFileName(KmzFileName);
+            string Dateiname = "";
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 myEinstellungen.ExportDir = Path.GetDirectoryName(saveFileDialog1.FileName);
-                return saveFileDialog1.FileName;
+                Dateiname = saveFileDialog1.FileName;
             }
             saveFileDialog1.Dispose();
             saveFileDialog1 = null;
-            return "";
+            return Dateiname;
         }
 
         public void showDauer()

@@ -26,17 +26,18 @@ namespace MilaZo
             _dialog.Title = "Wohin soll die Datei gespeichert werden?";
             _dialog.InitialDirectory = myEinstellungen.ExportDir;
             _dialog.FileName = Path.GetFileName(KmzFileName);
+            string Dateiname = "";
 
             if (_dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 myEinstellungen.ExportDir = Path.GetDirectoryName(_dialog.FileName);
-                return _dialog.FileName;
+                Dateiname = _dialog.FileName;
             }
 
             _dialog.Dispose();
             _dialog = null;
 
-            return "";
+            return Dateiname;
         }
 
         private void CreateGraph(ZedGraphControl zgc, int grafIdx)
