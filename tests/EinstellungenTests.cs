@@ -112,7 +112,7 @@ namespace MilaZo.Tests
             SchreibeKarte(Setup1, Satz(1));
             Form1 form = FormMitKarte();
             form.Show();
-            TabControl tabs = Hilfe.Feld<TabControl>(form, "TabPageKonverter");
+            TabControl tabs = Hilfe.Feld<TabControl>(form, "tabControlKonverter");
             tabs.SelectedTab = Hilfe.Feld<TabPage>(form, "tabPageEinstellungen");
 
             Assert.Equal(Color.Lime, Hilfe.Feld<Label>(form, "labelGruen").BackColor);
@@ -232,7 +232,7 @@ namespace MilaZo.Tests
             GroupBox mlink = Hilfe.Feld<GroupBox>(form, "groupBoxM_Link_Adressen");
             GroupBox jeti = Hilfe.Feld<GroupBox>(form, "groupBoxJetiEXWerte");
             Label zaehler = Hilfe.Feld<Label>(form, "labelJetiEXWerteaktiviert");
-            Hilfe.Feld<TabControl>(form, "TabPageKonverter").SelectedTab = Hilfe.Feld<TabPage>(form, "tabPageEinstellungen");
+            Hilfe.Feld<TabControl>(form, "tabControlKonverter").SelectedTab = Hilfe.Feld<TabPage>(form, "tabPageEinstellungen");
 
             // gleich nach dem Laden, ohne Klick
             Assert.Equal("Jeti Duplex EX", telemetrie.Text);

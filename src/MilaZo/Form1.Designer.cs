@@ -29,7 +29,7 @@ namespace MilaZo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.TabPageKonverter = new System.Windows.Forms.TabControl();
+            this.tabControlKonverter = new System.Windows.Forms.TabControl();
             this.tabPageNmea = new System.Windows.Forms.TabPage();
             this.tabPageEinstellungen = new System.Windows.Forms.TabPage();
             this.tabPageIGC = new System.Windows.Forms.TabPage();
@@ -225,14 +225,14 @@ namespace MilaZo
             this.btnClosePort = new System.Windows.Forms.Button();
             this.textBoxComMessage = new System.Windows.Forms.TextBox();
             this.richTextBox_Hinweis_Stromversorgung = new System.Windows.Forms.RichTextBox();
-            this.textBox1 = new System.Windows.Forms.RichTextBox();
+            this.richTextBoxLoggerAnzeige = new System.Windows.Forms.RichTextBox();
             this.btnPlus = new System.Windows.Forms.Button();
             this.btnMinus = new System.Windows.Forms.Button();
             this.btnEnt = new System.Windows.Forms.Button();
             this.btnEsc = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnComEnd = new System.Windows.Forms.Button();
             this.upctrlMain = new updateSystemDotNet.Controller.updateController();
-            this.TabPageKonverter.SuspendLayout();
+            this.tabControlKonverter.SuspendLayout();
             this.tabPageNmea.SuspendLayout();
             this.tabPageEinstellungen.SuspendLayout();
             this.tabPageIGC.SuspendLayout();
@@ -251,15 +251,15 @@ namespace MilaZo
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVario_Faktor)).BeginInit();
             this.SuspendLayout();
             // 
-            // TabPageKonverter
+            // tabControlKonverter
             // 
-            this.TabPageKonverter.Controls.Add(this.tabPageNmea);
-            this.TabPageKonverter.Controls.Add(this.tabPageEinstellungen);
-            this.TabPageKonverter.Controls.Add(this.tabPageIGC);
-            this.TabPageKonverter.Controls.Add(this.tabPageCOM);
-            this.TabPageKonverter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TabPageKonverter.Name = "TabPageKonverter";
-            this.TabPageKonverter.SelectedIndexChanged += new System.EventHandler(this.TabPageKonverter_SelectedIndexChanged);
+            this.tabControlKonverter.Controls.Add(this.tabPageNmea);
+            this.tabControlKonverter.Controls.Add(this.tabPageEinstellungen);
+            this.tabControlKonverter.Controls.Add(this.tabPageIGC);
+            this.tabControlKonverter.Controls.Add(this.tabPageCOM);
+            this.tabControlKonverter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlKonverter.Name = "tabControlKonverter";
+            this.tabControlKonverter.SelectedIndexChanged += new System.EventHandler(this.tabControlKonverter_SelectedIndexChanged);
             // 
             // tabPageNmea
             // 
@@ -351,12 +351,12 @@ namespace MilaZo
             this.tabPageCOM.Controls.Add(this.btnClosePort);
             this.tabPageCOM.Controls.Add(this.textBoxComMessage);
             this.tabPageCOM.Controls.Add(this.richTextBox_Hinweis_Stromversorgung);
-            this.tabPageCOM.Controls.Add(this.textBox1);
+            this.tabPageCOM.Controls.Add(this.richTextBoxLoggerAnzeige);
             this.tabPageCOM.Controls.Add(this.btnPlus);
             this.tabPageCOM.Controls.Add(this.btnMinus);
             this.tabPageCOM.Controls.Add(this.btnEnt);
             this.tabPageCOM.Controls.Add(this.btnEsc);
-            this.tabPageCOM.Controls.Add(this.button2);
+            this.tabPageCOM.Controls.Add(this.btnComEnd);
             this.tabPageCOM.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageCOM.UseVisualStyleBackColor = true;
             this.tabPageCOM.Name = "tabPageCOM";
@@ -2035,13 +2035,13 @@ namespace MilaZo
             this.richTextBox_Hinweis_Stromversorgung.Name = "richTextBox_Hinweis_Stromversorgung";
             this.richTextBox_Hinweis_Stromversorgung.Text = "Bitte verbinden Sie den GPS-Logger über das USB-Interface mit dem PC und versorgen Sie ihn mit Strom (Empfängerakku). Wählen Sie dann den Port und \"öffnen\" oder lassen Sie den GPS-Logger suchen.";
             // 
-            // textBox1
+            // richTextBoxLoggerAnzeige
             // 
-            this.textBox1.Font = new System.Drawing.Font("Courier New", 10F);
-            this.textBox1.Location = new System.Drawing.Point(10, 100);
-            this.textBox1.Size = new System.Drawing.Size(420, 260);
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Name = "textBox1";
+            this.richTextBoxLoggerAnzeige.Font = new System.Drawing.Font("Courier New", 10F);
+            this.richTextBoxLoggerAnzeige.Location = new System.Drawing.Point(10, 100);
+            this.richTextBoxLoggerAnzeige.Size = new System.Drawing.Size(420, 260);
+            this.richTextBoxLoggerAnzeige.ReadOnly = true;
+            this.richTextBoxLoggerAnzeige.Name = "richTextBoxLoggerAnzeige";
             // 
             // btnPlus
             // 
@@ -2075,24 +2075,24 @@ namespace MilaZo
             this.btnEsc.Text = "Esc";
             this.btnEsc.Click += new System.EventHandler(this.btnEsc_Click);
             // 
-            // button2
+            // btnComEnd
             // 
-            this.button2.Location = new System.Drawing.Point(445, 330);
-            this.button2.Size = new System.Drawing.Size(80, 30);
-            this.button2.Name = "button2";
-            this.button2.Text = "Beenden";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnComEnd.Location = new System.Drawing.Point(445, 330);
+            this.btnComEnd.Size = new System.Drawing.Size(80, 30);
+            this.btnComEnd.Name = "btnComEnd";
+            this.btnComEnd.Text = "Beenden";
+            this.btnComEnd.Click += new System.EventHandler(this.btnComEnd_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 710);
-            this.Controls.Add(this.TabPageKonverter);
+            this.Controls.Add(this.tabControlKonverter);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "GPS-Konverter";
-            this.TabPageKonverter.ResumeLayout(false);
+            this.tabControlKonverter.ResumeLayout(false);
             this.tabPageNmea.ResumeLayout(false);
             this.tabPageNmea.PerformLayout();
             this.tabPageEinstellungen.ResumeLayout(false);
@@ -2127,7 +2127,7 @@ namespace MilaZo
 
         #endregion
 
-        private System.Windows.Forms.TabControl TabPageKonverter;
+        private System.Windows.Forms.TabControl tabControlKonverter;
         private System.Windows.Forms.TabPage tabPageNmea;
         private System.Windows.Forms.TabPage tabPageEinstellungen;
         private System.Windows.Forms.TabPage tabPageIGC;
@@ -2323,12 +2323,12 @@ namespace MilaZo
         private System.Windows.Forms.Button btnClosePort;
         private System.Windows.Forms.TextBox textBoxComMessage;
         private System.Windows.Forms.RichTextBox richTextBox_Hinweis_Stromversorgung;
-        private System.Windows.Forms.RichTextBox textBox1;
+        private System.Windows.Forms.RichTextBox richTextBoxLoggerAnzeige;
         private System.Windows.Forms.Button btnPlus;
         private System.Windows.Forms.Button btnMinus;
         private System.Windows.Forms.Button btnEnt;
         private System.Windows.Forms.Button btnEsc;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnComEnd;
         private updateSystemDotNet.Controller.updateController upctrlMain;
     }
 }

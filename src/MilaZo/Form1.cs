@@ -514,14 +514,14 @@ namespace MilaZo
             }
         }
 
-        private void TabPageKonverter_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void tabControlKonverter_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (TabPageKonverter.SelectedTab == tabPageEinstellungen && myEinstellungen.Gelesen == false)
+            if (tabControlKonverter.SelectedTab == tabPageEinstellungen && myEinstellungen.Gelesen == false)
             {
                 getEinstellungen();
             }
 
-            if (TabPageKonverter.SelectedTab == tabPageIGC)
+            if (tabControlKonverter.SelectedTab == tabPageIGC)
             {
                 getIGCEinstellungen();
             }
@@ -853,7 +853,7 @@ namespace MilaZo
 
 		private void btnOpenPort_Click(object sender, System.EventArgs e)
 		{
-			ComPort.DisplayWindow = textBox1;
+			ComPort.DisplayWindow = richTextBoxLoggerAnzeige;
 
 			bool ret = ComPort.open(comboBoxCOMPort.Text, 10000);
 			if (ret)
@@ -863,7 +863,7 @@ namespace MilaZo
 			}
 			else
 			{
-				textBox1.Text = "";
+				richTextBoxLoggerAnzeige.Text = "";
 				textBoxComMessage.Text = "Comport Fehler";
 				richTextBox_Hinweis_Stromversorgung.Visible = true;
 			}
@@ -877,12 +877,12 @@ namespace MilaZo
 			}
 			textBoxComMessage.Text = "Comport geschlossen";
 			richTextBox_Hinweis_Stromversorgung.Visible = true;
-			textBox1.Text = "";
+			richTextBoxLoggerAnzeige.Text = "";
 		}
 
 		private void btnListPorts_Click(object sender, System.EventArgs e)
 		{
-			ComPort.DisplayWindow = textBox1;
+			ComPort.DisplayWindow = richTextBoxLoggerAnzeige;
 			textBoxComMessage.Text = "suche GPS-Logger";
 			Cursor.Current = Cursors.WaitCursor;
 			string port = ComPort.searchPort(this);
@@ -931,7 +931,7 @@ namespace MilaZo
 			}
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btnComEnd_Click(object sender, System.EventArgs e)
 		{
 			Application.Exit();
 		}
@@ -941,7 +941,7 @@ namespace MilaZo
         {
             Keys myKey = keyData;
             //Tasten nur aktiv wenn aktiver Tab = Tab.COM
-            if (TabPageKonverter.SelectedTab == tabPageCOM)
+            if (tabControlKonverter.SelectedTab == tabPageCOM)
             {
                 switch (myKey)
                 {
