@@ -223,80 +223,81 @@ namespace MilaZo
             mlinkwords = this.fixMlinkwords(mlinkwords, NmeaCultureInfo);
         }
 
-        double dVoltage;
-        double dCurrent;
-        double dPower;
-        double dHoeheGps;
-        double dRPM;
+        double dHoehe;
+        double dSteigen;
+        double dRxSpannung;
+        double dENL;
+        double dStrecke;
 
-        double dMyHdop;
-        double dMyVdop;
+        double dBeschlX;
+        double dBeschlY;
 
-        double rcvBattV;
-        double rcvAct;
+        double dPosition;
+        double dServoimpuls;
 
-        double Sicht;
-        double servopulse;
+        double dGleitzahl;
+        double dGleitzahlSpeed;
 
-        double cHeight;
+        double dEntfernung;
 
         double latgps;
         double longgps;
 
-        double puls;
+        double dBeschlZ;
 
         // Each value is the first space-separated token of its field. A failed parse leaves 0.
         // gps1words needs at least 8 entries.
-        dVoltage = 0; double.TryParse(gps1words[1].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dVoltage);
-        dCurrent = 0; double.TryParse(gps1words[2].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dCurrent);
-        dPower = 0; double.TryParse(gps1words[3].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dPower);
-        dRPM = 0; double.TryParse(gps1words[4].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dRPM);
+        dHoehe = 0; double.TryParse(gps1words[1].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dHoehe);
+        dSteigen = 0; double.TryParse(gps1words[2].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dSteigen);
+        dRxSpannung = 0; double.TryParse(gps1words[3].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dRxSpannung);
+        dStrecke = 0; double.TryParse(gps1words[4].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dStrecke);
 
-        cHeight = 0; double.TryParse(gps1words[5].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out cHeight);
-        rcvBattV = 0; double.TryParse(gps1words[6].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out rcvBattV);
+        dEntfernung = 0; double.TryParse(gps1words[5].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dEntfernung);
+        dPosition = 0; double.TryParse(gps1words[6].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dPosition);
 
-        servopulse = 0;
-        Sicht = 0;
-        // Expects field 7 like "1:25 (40km/h)": "25" goes to Sicht and the text between '(' and
-        // the first 'k', "40", goes to servopulse. A '(' must be present once "1:" matches.
+        dGleitzahlSpeed = 0;
+        dGleitzahl = 0;
+        // Expects field 7 like "1:25 (40km/h)": "25" goes to dGleitzahl and the text between
+        // '(' and the first 'k', "40", goes to dGleitzahlSpeed. A '(' must be present once "1:"
+        // matches.
         if (gps1words[7].Split(' ')[0].Contains("1:")) //1:xx
         {
             var temp = gps1words[7].Split(' ')[0];
-            string[] s2a = temp.Split(':');
+            string[] gleitzahlTeile = temp.Split(':');
             temp = gps1words[7].Split('(')[1];
-            var s3 = temp.Split('k');
+            var speedTeile = temp.Split('k');
 
 
-            if (s2a.Length > 1)
+            if (gleitzahlTeile.Length > 1)
             {
                 // "--" marks no value; both fields are written as 0.
-                if (s2a[1] != "--")
+                if (gleitzahlTeile[1] != "--")
                 {
-                    double.TryParse(s2a[1], NumberStyles.Float, NmeaCultureInfo, out Sicht);
-                    double.TryParse(s3[0], NumberStyles.Float, NmeaCultureInfo, out servopulse);
+                    double.TryParse(gleitzahlTeile[1], NumberStyles.Float, NmeaCultureInfo, out dGleitzahl);
+                    double.TryParse(speedTeile[0], NumberStyles.Float, NmeaCultureInfo, out dGleitzahlSpeed);
                 }
                 else
                 {
-                    Sicht = 0;
-                    servopulse = 0;
+                    dGleitzahl = 0;
+                    dGleitzahlSpeed = 0;
                 }
             }
         }
 
-        rcvAct = 0;
-        dMyHdop = 0;
-        dMyVdop = 0;
-        dHoeheGps = 0;
-        puls = 0;
+        dServoimpuls = 0;
+        dBeschlX = 0;
+        dBeschlY = 0;
+        dENL = 0;
+        dBeschlZ = 0;
 
         // gps2words is optional. When it is null, these five values stay 0.
         if (gps2words != null)
         {
-            double.TryParse(gps2words[1].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dMyHdop);
-            double.TryParse(gps2words[2].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dMyVdop);
-            double.TryParse(gps2words[4].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dHoeheGps);
-            double.TryParse(gps2words[3].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out puls);
-            double.TryParse(gps2words[5].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out rcvAct);
+            double.TryParse(gps2words[1].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dBeschlX);
+            double.TryParse(gps2words[2].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dBeschlY);
+            double.TryParse(gps2words[4].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dENL);
+            double.TryParse(gps2words[3].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dBeschlZ);
+            double.TryParse(gps2words[5].Split(' ')[0], NumberStyles.Float, NmeaCultureInfo, out dServoimpuls);
         }
 
         longgps = 0; double.TryParse(longitude, NumberStyles.Float, NmeaCultureInfo, out longgps);
@@ -310,10 +311,10 @@ namespace MilaZo
             object[] VarArray = new object[] {
                 timesplit[0], timesplit[1], speed, height.Replace('.', ','),
                 string.Format("{0:0.000000}", latgps), string.Format("{0:0.000000}", longgps), bearing,
-                string.Format("{0:0.0}", dVoltage), string.Format("{0:0.00}", dCurrent), string.Format("{0:0.00}", dPower),
-                string.Format("{0:0.00}", dRPM), string.Format("{0:0}", cHeight), string.Format("{0:0.00}", rcvBattV),
-                string.Format("{0:0}", Sicht), string.Format("{0:0.0}", servopulse), string.Format("{0:0.00}", dMyHdop), string.Format("{0:0.00}", dMyVdop),
-                string.Format("{0:0.00}", puls), string.Format("{0:0}", dHoeheGps), string.Format("{0:0}", rcvAct),
+                string.Format("{0:0.0}", dHoehe), string.Format("{0:0.00}", dSteigen), string.Format("{0:0.00}", dRxSpannung),
+                string.Format("{0:0.00}", dStrecke), string.Format("{0:0}", dEntfernung), string.Format("{0:0.00}", dPosition),
+                string.Format("{0:0}", dGleitzahl), string.Format("{0:0.0}", dGleitzahlSpeed), string.Format("{0:0.00}", dBeschlX), string.Format("{0:0.00}", dBeschlY),
+                string.Format("{0:0.00}", dBeschlZ), string.Format("{0:0}", dENL), string.Format("{0:0}", dServoimpuls),
                 anzahlSatelliten.ToString(), fix.ToString(), mode2.ToString(), geoid.ToString(), CurrentHDOP.ToString(), CurrentVDOP.ToString(), CurrentPDOP.ToString(),
                 
                 unilogwords[1].Replace('.', ',').Split(' ')[0], //Datum
@@ -368,10 +369,10 @@ namespace MilaZo
             object[] VarArray = new object[] {
             timesplit[0], timesplit[1], speed, height.Replace('.', ','),
             string.Format("{0:0.000000}", latgps), string.Format("{0:0.000000}", longgps), bearing,
-            string.Format("{0:0.0}", dVoltage), string.Format("{0:0.00}", dCurrent), string.Format("{0:0.00}", dPower),
-            string.Format("{0:0.00}", dRPM), string.Format("{0:0}", cHeight), string.Format("{0:0.00}", rcvBattV),
-            string.Format("{0:0}", Sicht), string.Format("{0:0.0}", servopulse), string.Format("{0:0.00}", dMyHdop), string.Format("{0:0.00}", dMyVdop),
-            string.Format("{0:0.00}", puls), string.Format("{0:0}", dHoeheGps), string.Format("{0:0}", rcvAct),
+            string.Format("{0:0.0}", dHoehe), string.Format("{0:0.00}", dSteigen), string.Format("{0:0.00}", dRxSpannung),
+            string.Format("{0:0.00}", dStrecke), string.Format("{0:0}", dEntfernung), string.Format("{0:0.00}", dPosition),
+            string.Format("{0:0}", dGleitzahl), string.Format("{0:0.0}", dGleitzahlSpeed), string.Format("{0:0.00}", dBeschlX), string.Format("{0:0.00}", dBeschlY),
+            string.Format("{0:0.00}", dBeschlZ), string.Format("{0:0}", dENL), string.Format("{0:0}", dServoimpuls),
             anzahlSatelliten.ToString(), fix.ToString(), mode2.ToString(), geoid.ToString(), CurrentHDOP.ToString(), CurrentVDOP.ToString(), CurrentPDOP.ToString(),
             
             unilogwords[1].Replace('.', ',').Split(' ')[0], //Spannung

@@ -190,24 +190,24 @@ namespace MilaZo
             // Wenn die GPS-Qualität nicht stimmt, return ...
             if (HDOP > maxHDOP || anzahlSatelliten < minSatelliten || (fix!=1 && fix!=2)) return;
 
-            double Hoehe, Geschw, MaxGeschw;
-            string z;
-            if (art == MinMaxArt.speed) { z = "Speed"; wert = wert.Replace(',', '.'); }
-            else z = "Höhe NN";
+            double wertZahl, bisherMin, bisherMax;
+            string bezeichnung;
+            if (art == MinMaxArt.speed) { bezeichnung = "Speed"; wert = wert.Replace(',', '.'); }
+            else bezeichnung = "Höhe NN";
             // A value that fails to parse counts as 0 and still competes.
-            double.TryParse(wert, System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
+            double.TryParse(wert, System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
             // Special is written with ToString() in the thread culture. Commas are turned into
             // points here so that it parses back with cultureInfo.
-            double.TryParse(MinMax[0].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out Geschw);
-            double.TryParse(MinMax[1].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out MaxGeschw);
-            if (Geschw > Hoehe)
+            double.TryParse(MinMax[0].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out bisherMin);
+            double.TryParse(MinMax[1].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out bisherMax);
+            if (bisherMin > wertZahl)
             {
                 MinMax[0].Time = time;
                 MinMax[0].Speed = speed;
                 MinMax[0].Height = height;
                 MinMax[0].Distance = distance;
                 MinMax[0].Coordinates = coordinates;
-                MinMax[0].Name = z + " min. " + Name;
+                MinMax[0].Name = bezeichnung + " min. " + Name;
                 MinMax[0].Bearing = bearing;
                 MinMax[0].GPS1words = gps1words;
                 MinMax[0].GPS2words = gps2words;
@@ -215,16 +215,16 @@ namespace MilaZo
                 MinMax[0].Unilogwords = unilogwords;
                 MinMax[0].AnzahlSatelliten = anzahlSatelliten;
                 MinMax[0].HDOP = HDOP;
-                MinMax[0].Special = Hoehe.ToString();
+                MinMax[0].Special = wertZahl.ToString();
             }
-            if (MaxGeschw < Hoehe)
+            if (bisherMax < wertZahl)
             {
                 MinMax[1].Time = time;
                 MinMax[1].Speed = speed;
                 MinMax[1].Height = height;
                 MinMax[1].Distance = distance;
                 MinMax[1].Coordinates = coordinates;
-                MinMax[1].Name = z + " max. " + Name;
+                MinMax[1].Name = bezeichnung + " max. " + Name;
                 MinMax[1].Bearing = bearing;
                 MinMax[1].GPS1words = gps1words;
                 MinMax[1].GPS2words = gps2words;
@@ -232,14 +232,14 @@ namespace MilaZo
                 MinMax[1].Unilogwords = unilogwords;
                 MinMax[1].AnzahlSatelliten = anzahlSatelliten;
                 MinMax[1].HDOP = HDOP;
-                MinMax[1].Special = Hoehe.ToString();
+                MinMax[1].Special = wertZahl.ToString();
             }
         }
        //mal3
         public void saveMinMax(string[] werte, string zeilenwert, int index, string time, string speed, string height, double distance, string coordinates, string Name, double bearing, string[] gps1words, string[] gps2words, string[] mlinkwords, string[] unilogwords, int anzahlSatelliten, double HDOP, int fix, Placemark[][] MinMax)
         {
             string[] wert = zeilenwert.Split(new Char[] { ' ' });
-            double Hoehe = 0;
+            double wertZahl = 0;
             string einheit="";
             // !!! Kann auch als Ergebnis keine Zahl haben (Mlink Einstellung)
             if (werte[0].Substring(1,5).Equals("MLINK"))
@@ -247,63 +247,63 @@ namespace MilaZo
                 string[] zeilenparts = zeilenwert.Split(new char[] { ':' });
                 Int32.TryParse(zeilenparts[0], out index);
                 Name = index.ToString();
-                double.TryParse(wert[1], System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
+                double.TryParse(wert[1], System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
                 einheit=wert[2];
             }
             else if (wert.Length < 2)
             {
-                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
+                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
             }
             else if (wert.Length < 3)
             {
-                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
+                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
                 einheit = wert[1];
             }
             else if (wert[0].Contains("1:"))
             {
-                string[] wert1 = wert[0].Split(new Char[] { ':' });
-                if (wert1.Length > 1)
+                string[] gleitzahlTeile = wert[0].Split(new Char[] { ':' });
+                if (gleitzahlTeile.Length > 1)
                 {
-                    if (wert1[1] != "--") double.TryParse(wert1[1], System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
-                    else Hoehe = 0;
+                    if (gleitzahlTeile[1] != "--") double.TryParse(gleitzahlTeile[1], System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
+                    else wertZahl = 0;
                 }
 
             }
             else
             {
-                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe);
+                double.TryParse(wert[0], System.Globalization.NumberStyles.Float, cultureInfo, out wertZahl);
                 einheit = wert[1] + " " + wert[2];
             }
 
             // Wenn die GPS-Qualität nicht stimmt, return ...
-            string z;
+            string bezeichnung;
             // Only GPS1 sentences are checked for GPS quality. Other sensors are recorded for
             // every point.
             if (werte[0].Equals("$SMGPS"))
             {
                 if (HDOP > maxHDOP || anzahlSatelliten < minSatelliten || (fix!=1 && fix!=2)) return;
-                z = "GPS";
+                bezeichnung = "GPS";
             }
             else if (werte[0].Equals("$SMGPS2"))
             {
-                z = "GPS2";
+                bezeichnung = "GPS2";
             }
             else if (werte[0].Substring(1, 5).Equals("MLINK"))
             {
-                z = "MLINK";
+                bezeichnung = "MLINK";
             }
-            else z = "UNILOG";
-            double Hoehe1, Geschw;
-            double.TryParse(MinMax[index][0].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out Geschw);
-            double.TryParse(MinMax[index][1].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out Hoehe1);
-            if (Geschw > Hoehe)
+            else bezeichnung = "UNILOG";
+            double bisherMax, bisherMin;
+            double.TryParse(MinMax[index][0].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out bisherMin);
+            double.TryParse(MinMax[index][1].Special.Replace(',', '.'), System.Globalization.NumberStyles.Float, cultureInfo, out bisherMax);
+            if (bisherMin > wertZahl)
             {
                 MinMax[index][0].Time = time;
                 MinMax[index][0].Speed = speed;
                 MinMax[index][0].Height = height;
                 MinMax[index][0].Distance = distance;
                 MinMax[index][0].Coordinates = coordinates;
-                MinMax[index][0].Name = z + " min. " + Name;
+                MinMax[index][0].Name = bezeichnung + " min. " + Name;
                 MinMax[index][0].Bearing = bearing;
                 MinMax[index][0].GPS1words = gps1words;
                 MinMax[index][0].GPS2words = gps2words;
@@ -311,17 +311,17 @@ namespace MilaZo
                 MinMax[index][0].Unilogwords = unilogwords;
                 MinMax[index][0].AnzahlSatelliten = anzahlSatelliten;
                 MinMax[index][0].HDOP = HDOP;
-                MinMax[index][0].Special = Hoehe.ToString();
+                MinMax[index][0].Special = wertZahl.ToString();
                 MinMax[index][0].Special_Einheit = einheit;
             }
-            if (Hoehe1 < Hoehe)
+            if (bisherMax < wertZahl)
             {
                 MinMax[index][1].Time = time;
                 MinMax[index][1].Speed = speed;
                 MinMax[index][1].Height = height;
                 MinMax[index][1].Distance = distance;
                 MinMax[index][1].Coordinates = coordinates;
-                MinMax[index][1].Name = z + " max. " + Name;
+                MinMax[index][1].Name = bezeichnung + " max. " + Name;
                 MinMax[index][1].Bearing = bearing;
                 MinMax[index][1].GPS1words = gps1words;
                 MinMax[index][1].GPS2words = gps2words;
@@ -329,7 +329,7 @@ namespace MilaZo
                 MinMax[index][1].Unilogwords = unilogwords;
                 MinMax[index][1].AnzahlSatelliten = anzahlSatelliten;
                 MinMax[index][1].HDOP = HDOP;
-                MinMax[index][1].Special = Hoehe.ToString();
+                MinMax[index][1].Special = wertZahl.ToString();
                 MinMax[index][1].Special_Einheit = einheit;
             }
         }

@@ -368,32 +368,32 @@ namespace MilaZo
                     MyInterpreter.HoehenDifferenz = 0;
                 }
 
-                string mySmgps;
+                string mySatz;
                 // The comma keeps this from matching $SMGPS2 lines.
-                mySmgps = searchInNmeaFile("SMGPS,");
-                if (mySmgps != "")
+                mySatz = searchInNmeaFile("SMGPS,");
+                if (mySatz != "")
                 {
-                    showSmgps(mySmgps);
+                    showSmgps(mySatz);
                 }
-                mySmgps = searchInNmeaFile("SMGPS2,");
-                if (mySmgps != "")
+                mySatz = searchInNmeaFile("SMGPS2,");
+                if (mySatz != "")
                 {
-                    showSmgps2(mySmgps);
+                    showSmgps2(mySatz);
                 }
-                mySmgps = searchInNmeaFile("UNILOG");
-                if (mySmgps != "")
+                mySatz = searchInNmeaFile("UNILOG");
+                if (mySatz != "")
                 {
-                    showUnilog(mySmgps);
+                    showUnilog(mySatz);
                 }
-                mySmgps = searchInNmeaFile("UL2");
-                if (mySmgps != "")
+                mySatz = searchInNmeaFile("UL2");
+                if (mySatz != "")
                 {
-                    showUnilog2(mySmgps);
+                    showUnilog2(mySatz);
                 }
-                mySmgps = searchInNmeaFile("MLINK");
-                if (mySmgps != "")
+                mySatz = searchInNmeaFile("MLINK");
+                if (mySatz != "")
                 {
-                    showMlink(mySmgps);
+                    showMlink(mySatz);
                 }
                 comboBoxFarbe.Text = "Steigen (GPS) m/s"; // hier nach dem Einlesen, damit vorher alles verfügbar
             }
@@ -415,7 +415,7 @@ namespace MilaZo
             comboBoxFarbe.Items.Add("Gleitzahl (GPS) 1:--");
         }
 
-        private void showSmgps2(string mySmgps)
+        private void showSmgps2(string mySmgps2)
         {
             comboBoxFarbe.Items.Add("Beschl.X (GPS2) g");
             comboBoxFarbe.Items.Add("Beschl.Y (GPS2) g");
@@ -423,12 +423,12 @@ namespace MilaZo
             comboBoxFarbe.Items.Add("Motorsensor (GPS2) ENL");
             comboBoxFarbe.Items.Add("Servoimpuls (GPS2) us");
         }
-        private void showUnilog(string mySmgps)
+        private void showUnilog(string myUnilog)
         {
 
             // The second space-separated token of fields 7 to 9 becomes the label suffix. A field
             // without a space throws IndexOutOfRange.
-            string[] seg = mySmgps.Split(',');
+            string[] seg = myUnilog.Split(',');
             // $UNILOG,152459.00,M,Y,15.33 V ,17.18 A ,263.44 W,12053.6 rpm, 1.93 VRx,    ,    ,    *1B
             string[] sub1 = seg[7].Split(' ');
             string[] sub2 = seg[8].Split(' ');
@@ -445,7 +445,7 @@ namespace MilaZo
             comboBoxFarbe.Items.Add("A3 (UNILOG) " + sub3[1]);
         }
 
-        private void showUnilog2(string mySmgps)
+        private void showUnilog2(string myUnilog2)
         {
             
        //sub4    $UL2,10:11:00*45
@@ -454,7 +454,7 @@ namespace MilaZo
             //17 4,115,81,0,100,5181,8226,,1962,2245,3235,8755,1982,0.000,
             //18 0.000,-0.00,0.00,340.30,796.90,23339.96,1007.49,35.80,0*1A        
             //index i :                        17                              26 27 28
-            string[] seg = mySmgps.Split('*');    // letzen teil wegschneiden
+            string[] seg = myUnilog2.Split('*');    // letzen teil wegschneiden
             string[] sub3 = seg[0].Split(',');
             // Convert.ToInt16 throws on a non-numeric field, and a sentence with fewer than 29
             // fields throws IndexOutOfRange.

@@ -243,7 +243,7 @@ namespace MilaZo
         private void OnPositionReceived(string time, string speed, string height, string latitude,
             string longitude, double bearing, string[] gps1words, string[] gps2words,
             string[] mlinkwords, string[] unilogwords, int anzahlSatelliten, bool csv, int fix,
-            double geoid, int mode2, double CurrentVDOP, double CurrenPDOP)
+            double geoid, int mode2, double CurrentVDOP, double CurrentPDOP)
         {
             //compare with maximum allowed values 
             string LongLat;
@@ -264,7 +264,7 @@ namespace MilaZo
                 {
                     BCSV.WriteCsvLine(time, speed, height, latitude,
                         longitude, bearing, gps1words, gps2words, mlinkwords,
-                        unilogwords, anzahlSatelliten, fix, geoid, mode2, CurrentHDOP, CurrentVDOP, CurrenPDOP);
+                        unilogwords, anzahlSatelliten, fix, geoid, mode2, CurrentHDOP, CurrentVDOP, CurrentPDOP);
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace MilaZo
 
 		#region Delegates
 
-		public delegate void PositionReceivedEventHandler(string time, string speed, string height, string latitude, string longitude, double bearing, string[] gps1_words, string[] gps2_words, string[] mlinkwords, string[] unilogwords, int satelliten, bool csv, int fix, double geoid, int mode2, double CurrentVDOP, double CurrenPDOP);
+		public delegate void PositionReceivedEventHandler(string time, string speed, string height, string latitude, string longitude, double bearing, string[] gps1_words, string[] gps2_words, string[] mlinkwords, string[] unilogwords, int satelliten, bool csv, int fix, double geoid, int mode2, double CurrentVDOP, double CurrentPDOP);
 
 		public delegate void BearingReceivedEventHandler(double bearing);
 
@@ -349,7 +349,7 @@ namespace MilaZo
 
 		public bool ParseGPGSV(string sentence)
 		{
-			int azimuth = 0, timestamp = 0, elevation = 0, snr = 0;
+			int azimuth = 0, pseudoRandomCode = 0, elevation = 0, snr = 0;
 			string[] words = GetWords(sentence);
 			// $GPGSV,3,3,10,21,77,318,30,26,19,018,22*7C
 			// 1 = Total number of messages
@@ -369,7 +369,7 @@ namespace MilaZo
 				{
 					if (words[i * 4] != "" & words[i * 4 + 1] != "" & words[i * 4 + 2] != "" & words[i * 4 + 3] != "")
 					{
-						timestamp = Convert.ToInt32(words[i * 4]);
+						pseudoRandomCode = Convert.ToInt32(words[i * 4]);
 						elevation = Convert.ToInt32(words[i * 4 + 1]);
 						azimuth = Convert.ToInt32(words[i * 4 + 2]);
 						snr = Convert.ToInt32(words[i * 4 + 3]);
@@ -379,7 +379,7 @@ namespace MilaZo
 						{
 							// Arguments are passed as PRN, azimuth, elevation, SNR, matching the
 							// delegate rather than the field order.
-							SatelliteReceived(timestamp, azimuth, elevation, snr);
+							SatelliteReceived(pseudoRandomCode, azimuth, elevation, snr);
 						}
 					}
 				}
@@ -617,7 +617,7 @@ namespace MilaZo
 		{
 			// convert from WGS84 (NMEA-String) to DB
 			string[] words = coordinate.Split('.');
-			double longitude;
+			double dezimalGrad;
 			double dd;
 			double mm;
 			double sseconds;
@@ -640,9 +640,9 @@ namespace MilaZo
 			// The third and fourth fraction digits are added as ten-thousandths of a minute:
 			// "4807.0380" gives 48 + 7.03/60 + 80/600000 = 48.1173.
 			sseconds = ((sseconds / 60) / 10000);
-			longitude = grad + dd + sseconds;
+			dezimalGrad = grad + dd + sseconds;
 
-			return longitude;
+			return dezimalGrad;
 		}
 
 		private double convertCoordinates_test(string coordinate)
