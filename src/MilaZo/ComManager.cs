@@ -289,8 +289,7 @@ namespace MilaZo
 
         public string[] listPorts()
         {
-            string[] ports = SerialPort.GetPortNames();
-            return ports;
+            return SerialPort.GetPortNames();
         }
 
         /// <summary>

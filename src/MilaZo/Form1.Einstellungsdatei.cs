@@ -341,73 +341,46 @@ namespace MilaZo
         /// </summary>
         private string convertTelemetrie_Auswahl(UInt16 modus)
         {
-            string retModus;
-
-             retModus = myEinstellungen.Telemetrie_Auswahl[modus];
-            return retModus;
+            return myEinstellungen.Telemetrie_Auswahl[modus];
         }
         private string convertDatenRate(UInt16 rate)
         {
-            string retRate;
-
-            retRate = myEinstellungen.Datenraten[rate];
-            return retRate;
+            return myEinstellungen.Datenraten[rate];
         }
 
         private string convertStartModus(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.Startmodi[modus];
-            return retModus;
+            return myEinstellungen.Startmodi[modus];
         }
 
         private string convertVarioTon(UInt16 ton)
         {
-            string retTon;
-
-            retTon = myEinstellungen.Varioton[ton];
-            return retTon;
+            return myEinstellungen.Varioton[ton];
         }
 
 
         private string convertIGCModus(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.IGCModus[modus];
-            return retModus;
+            return myEinstellungen.IGCModus[modus];
         }
         private string convertEntfernungModus(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.EntfernungModus[modus];
-            return retModus;
+            return myEinstellungen.EntfernungModus[modus];
         }
 
         private string convertStopmodus(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.Stopmodus[modus];
-            return retModus;
+            return myEinstellungen.Stopmodus[modus];
         }
 
         private string convertMin_Max_per_Rx(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.Min_Max_per_Rx[modus];
-            return retModus;
+            return myEinstellungen.Min_Max_per_Rx[modus];
         }
 
         private string convertSommerzeit_automatisch(UInt16 modus)
         {
-            string retModus;
-
-            retModus = myEinstellungen.Sommerzeit_automatisch[modus];
-            return retModus;
+            return myEinstellungen.Sommerzeit_automatisch[modus];
         }
 
         /// <summary>
@@ -451,11 +424,11 @@ namespace MilaZo
 
                 this.comboBoxDatenrate.Text = "10 Hz";
                 this.comboBoxStartmodus.Text = "3D-Fix";
-                this.numericUpDownUTCZeitzone.Value = (decimal) 1.0;
+                this.numericUpDownUTCZeitzone.Value = 1;
                 this.comboBoxSommerzeit_automatisch.Text = "auto";
-                this.numericUpDownVarioSchwelle_Steigen.Value = (decimal) 0.0;
-                this.numericUpDownVarioSchwelle_Sinken.Value = (decimal) 0.0;
-                this.numericUpDownVario_Faktor.Value = (decimal) 1.0;
+                this.numericUpDownVarioSchwelle_Steigen.Value = 0;
+                this.numericUpDownVarioSchwelle_Sinken.Value = 0;
+                this.numericUpDownVario_Faktor.Value = 1;
                 this.comboBoxVarioTon.Text = "auf/ab";
                 this.comboBoxIGCModus.Text = "aus";
                 this.comboBoxEntfernungModus.Text = "3D";
@@ -507,8 +480,7 @@ namespace MilaZo
                 {
                     if (co is CheckBox)
                     {
-                        CheckBox cbx = (CheckBox)co;
-                        cbx.Checked = true;
+                        ((CheckBox)co).Checked = true;
                     }
                 }
                
@@ -705,14 +677,13 @@ namespace MilaZo
             Int32 v, rangeInt32Min, rangeInt32Max; 
 
             TextBox input = (TextBox) sender;
-            string t1 = input.Text;
             bool mod = false;
             bool notInt = false;
 
             // ist für dieses Feld eine Range definiert
             mod=getMinMax(input.Name, out rangeInt32Min, out rangeInt32Max);
 
-            if (Int32.TryParse(t1, out v) == false)
+            if (Int32.TryParse(input.Text, out v) == false)
             {
                 //nicht parsebar
                 if (mod == true)
@@ -783,7 +754,6 @@ namespace MilaZo
 
             if (tst == "System.Windows.Forms.ComboBox")
             {
-                ComboBox cb = (ComboBox)sender;
                     this.myEinstellungen.Changed = true;
                     this.btnEinstSichern.BackColor = System.Drawing.Color.Red;
             }

@@ -72,16 +72,16 @@ namespace MilaZo
                 #region UTC_Zeitzone
                 // A zone outside the control's Minimum..Maximum throws here and sends the whole
                 // fill to the default fallback.
-                numericUpDownUTCZeitzone.Value = (decimal)(myEinstellungen.Einstellung.i16_UTC_Zeitzone);
+                numericUpDownUTCZeitzone.Value = myEinstellungen.Einstellung.i16_UTC_Zeitzone;
                 #endregion
 
                 #region Varioempfindlichkeit
                 // Thresholds are stored in tenths: a stored 15 shows as 1.5.
-                numericUpDownVarioSchwelle_Steigen.Value = (decimal)(((double)(myEinstellungen.Einstellung.u16_Vario_Schwelle_Steigen)) * 0.1);
-                numericUpDownVarioSchwelle_Sinken.Value = (decimal)(((double)(myEinstellungen.Einstellung.u16_Vario_Schwelle_Sinken)) * 0.1);
+                numericUpDownVarioSchwelle_Steigen.Value = (decimal)(myEinstellungen.Einstellung.u16_Vario_Schwelle_Steigen * 0.1);
+                numericUpDownVarioSchwelle_Sinken.Value = (decimal)(myEinstellungen.Einstellung.u16_Vario_Schwelle_Sinken * 0.1);
                 // The factor is stored in tenths above 1.0: a stored 5 shows as 1.5, and 0 shows
                 // as 1.0.
-                numericUpDownVario_Faktor.Value = (decimal)(((double)(myEinstellungen.Einstellung.u16_Vario_Faktor)) * 0.1 + 1.0);
+                numericUpDownVario_Faktor.Value = (decimal)(myEinstellungen.Einstellung.u16_Vario_Faktor * 0.1 + 1.0);
                 #endregion
 
                 #region Vario_Ton

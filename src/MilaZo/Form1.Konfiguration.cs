@@ -38,15 +38,11 @@ namespace MilaZo
 				checkBoxGoogle.Checked = false;
 			}
 
-			string tempstring = "#" + pSet.HeightLineColor;
-			Color tempColor = ColorTranslator.FromHtml(tempstring);
-			LineColor = tempColor;
+			LineColor = ColorTranslator.FromHtml("#" + pSet.HeightLineColor);
 			// BKF gets the same hex digits as a string with "ff" in front, not a Color.
 			BKF.HeightLineStyleColor = "ff" + pSet.HeightLineColor;
 
-			tempstring = "#" + pSet.HeightPolyStyleColor;
-			tempColor = ColorTranslator.FromHtml(tempstring);
-			PolyColor = tempColor;
+			PolyColor = ColorTranslator.FromHtml("#" + pSet.HeightPolyStyleColor);
 			combScale.Text = pSet.DetailIconStyleScale;
 			DirectionIconStyleScale = pSet.DirectionIconStyleScale;
 			DirectionIconFreq = pSet.DirectionIconFreq;
@@ -55,8 +51,7 @@ namespace MilaZo
 			MaximumError.Text = pSet.MaximumError;
 			myEinstellungen.PathToIni = pSet.PathToIni;
 
-			string curValue = pSet.Hoehe;
-			switch (curValue)
+			switch (pSet.Hoehe)
 			{
 				case "absolut":
 					radioButtonNormalNull.Checked = true;

@@ -30,7 +30,6 @@ namespace MilaZo
 
             string[] segs1,segs2;
             int hightsindex_l;
-            double hiddenLegenda;
             float umrechnung_speed=1.0f;
             negFac = 1.0f;
             fromTime = "00:00:00";
@@ -270,8 +269,7 @@ namespace MilaZo
                 bereich = Math.Abs(from) > Math.Abs(to) ? Math.Abs(from) : Math.Abs(to);
             } else 
                 bereich = to - from;
-            hiddenLegenda = bereich/255d;
-            return hiddenLegenda;
+            return bereich/255d;
         } // end parseForHighlightRange
 
 
@@ -625,8 +623,7 @@ namespace MilaZo
         private void textBoxStartHoehe_TextChanged(object sender, EventArgs e)
         {
             double val;
-            string newStr = textBoxStartHoehe.Text;
-            double.TryParse(newStr, NumberStyles.Float, cultureInfo, out val);
+            double.TryParse(textBoxStartHoehe.Text, NumberStyles.Float, cultureInfo, out val);
             // A value that fails to parse counts as 0. Example: start height 350, typed 400 gives
             // +50 added to GGA heights.
             MyInterpreter.HoehenDifferenz = val - saveHoehe;
@@ -949,13 +946,11 @@ namespace MilaZo
             int checksum = 0;
        
             byte d;
-            string sss;
-            string sentence2 = sentence;
-            foreach (char c in sentence2)
+            foreach (char c in sentence)
             {
                 d = (byte)c;
                 if (d < 32)
-                    return sss = "";
+                    return "";
                 if (d == 42) // *
                     break; // quit when we hit "*"
                 switch (d)
@@ -968,17 +963,17 @@ namespace MilaZo
                         // branches compute the same running XOR.
                         if (checksum == 0)
                         {
-                            checksum = Convert.ToByte(d);   // save first
+                            checksum = d;   // save first
                         }
                         else
                         {
-                            checksum ^= Convert.ToByte(d);  // then xor the rest
+                            checksum ^= d;  // then xor the rest
                         }
                         break;
                 }
             }
 
-            return (checksum.ToString("X2"));
+            return checksum.ToString("X2");
         }
 
 

@@ -276,7 +276,6 @@ namespace MilaZo
             string returnString = "";
             
             string FileName = nameKmzFile(filePath) + ".nmea";
-            string SearchFor = findme;
             
             using (StreamReader sr = new StreamReader(FileName, Encoding.Default))
             {
@@ -285,7 +284,7 @@ namespace MilaZo
 
                 while ((returnString = sr.ReadLine()) != null)
                 {
-                    if (returnString.Contains(SearchFor))
+                    if (returnString.Contains(findme))
                     {
                         BKF.initMinMax();
                         return returnString;
@@ -492,7 +491,7 @@ namespace MilaZo
                         // Call Google Earth to open the generated kmz file
                         Process myProcess = new Process();
 
-                        myProcess.StartInfo.FileName = KmzFileName.ToString();
+                        myProcess.StartInfo.FileName = KmzFileName;
                         try
                         {
                             myProcess.Start();
@@ -602,7 +601,7 @@ namespace MilaZo
 							string DownloadURL = "http://www.logger-hersteller.example/download/" + NewVersionFileName;
 							if (myEinstellungen.Einstellung.u16_Firmwareversion != 0 && myEinstellungen.Einstellung.u16_Firmwareversion < Convert.ToDouble(newestFirm))
 							{
-								string text = "Wollen Sie Ihre aktuelle Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(myEinstellungen.Einstellung.u16_Firmwareversion.ToString()) / 100) +
+								string text = "Wollen Sie Ihre aktuelle Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(myEinstellungen.Einstellung.u16_Firmwareversion) / 100) +
 									"\r\ndurch die neueste Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(newestFirm) / 100) +
 									" ersetzen?\r\n\r\n";
 								text += forUserString;
@@ -704,7 +703,7 @@ namespace MilaZo
 								&& myEinstellungen.Einstellung.u16_Firmwareversion < Convert.ToDouble(newestFirm)
 								&& System.IO.File.Exists(mFile) == false)
 							{
-								string text = "Wollen Sie Ihre aktuelle Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(myEinstellungen.Einstellung.u16_Firmwareversion.ToString()) / 100) +
+								string text = "Wollen Sie Ihre aktuelle Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(myEinstellungen.Einstellung.u16_Firmwareversion) / 100) +
 									"\r\ndurch die neueste Firmwareversion v" + string.Format(culture, "{0:0.00}", Convert.ToDouble(newestFirm) / 100) +
 									" ersetzen?\r\n\r\n";
 								text += forUserString;
@@ -939,11 +938,10 @@ namespace MilaZo
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
         {
-            Keys myKey = keyData;
             //Tasten nur aktiv wenn aktiver Tab = Tab.COM
             if (tabControlKonverter.SelectedTab == tabPageCOM)
             {
-                switch (myKey)
+                switch (keyData)
                 {
                     case Keys.Subtract:
                         if (ComPort.isOpen)

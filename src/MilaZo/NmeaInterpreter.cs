@@ -597,11 +597,11 @@ namespace MilaZo
 					// Both branches give the same result, since 0 XOR b is b.
 					if (Checksum == 0)
 					{
-						Checksum = System.Convert.ToByte(Buffer);
+						Checksum = Buffer;
 					}
 					else
 					{
-						Checksum = Checksum ^ System.Convert.ToByte(Buffer);
+						Checksum = Checksum ^ Buffer;
 					}
 				}
 				else
