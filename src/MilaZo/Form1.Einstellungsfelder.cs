@@ -46,7 +46,7 @@ namespace MilaZo
 
                 // 0, 32 and 65535 mean no beta. Any other value is shown as the character with
                 // that code.
-                if ((myEinstellungen.Einstellung.u16_Betaversion != 32) && (myEinstellungen.Einstellung.u16_Betaversion != 0) && (myEinstellungen.Einstellung.u16_Betaversion != 65535))
+                if ((myEinstellungen.Einstellung.u16_Betaversion != 32) && (myEinstellungen.Einstellung.u16_Betaversion != 0) && (myEinstellungen.Einstellung.u16_Betaversion != UInt16.MaxValue))
                 {
                     labelBetaversion.Text = "beta '" + Convert.ToChar(myEinstellungen.Einstellung.u16_Betaversion).ToString() + "'";
                 }
@@ -113,7 +113,7 @@ namespace MilaZo
                 // Bits 0..8 each switch one alarm, in the order Hoehe, Speed, Entfernung, Strecke,
                 // RxSpannung, UlStrom, UlStartSpannung, UlSpannung, UlKapazitaet. readFields
                 // builds the value with the same masks.
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0001) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.HOEHE) > 0)
                 {
                     checkBoxHoehe.Checked = true;
                 }
@@ -122,7 +122,7 @@ namespace MilaZo
                     checkBoxHoehe.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0002) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.SPEED) > 0)
                 {
                     checkBoxSpeed.Checked = true;
                 }
@@ -131,7 +131,7 @@ namespace MilaZo
                     checkBoxSpeed.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0004) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.ENTFERNUNG) > 0)
                 {
                     checkBoxEntfernung.Checked = true;
                 }
@@ -140,7 +140,7 @@ namespace MilaZo
                     checkBoxEntfernung.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0008) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.STRECKE) > 0)
                 {
                     checkBoxStrecke.Checked = true;
                 }
@@ -149,7 +149,7 @@ namespace MilaZo
                     checkBoxStrecke.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0010) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.RX_SPANNUNG) > 0)
                 {
                     checkBoxRxSpannung.Checked = true;
                 }
@@ -158,7 +158,7 @@ namespace MilaZo
                     checkBoxRxSpannung.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0020) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.UL_STROM) > 0)
                 {
                     checkBoxUlStrom.Checked = true;
                 }
@@ -167,7 +167,7 @@ namespace MilaZo
                     checkBoxUlStrom.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0040) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.UL_STARTSPANNUNG) > 0)
                 {
                     checkBoxUlStartSpannung.Checked = true;
                 }
@@ -176,7 +176,7 @@ namespace MilaZo
                     checkBoxUlStartSpannung.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0080) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.UL_SPANNUNG) > 0)
                 {
                     checkBoxUlSpannung.Checked = true;
                 }
@@ -185,7 +185,7 @@ namespace MilaZo
                     checkBoxUlSpannung.Checked = false;
                 }
 
-                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & 0x0100) > 0)
+                if ((myEinstellungen.Einstellung.u16_Telemetrie_Alarme & (int)Einstellungen.TelemetrieAlarme.UL_KAPAZITAET) > 0)
                 {
                     checkBoxUlKapazitaet.Checked = true;
                 }
@@ -656,47 +656,47 @@ namespace MilaZo
 
             if (checkBoxHoehe.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x001;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.HOEHE;
             }
 
             if (checkBoxSpeed.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x002;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.SPEED;
             }
 
             if (checkBoxEntfernung.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x004;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.ENTFERNUNG;
             }
 
             if (checkBoxStrecke.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x008;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.STRECKE;
             }
 
             if (checkBoxRxSpannung.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x010;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.RX_SPANNUNG;
             }
 
             if (checkBoxUlStrom.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x020;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.UL_STROM;
             }
 
             if (checkBoxUlStartSpannung.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x040;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.UL_STARTSPANNUNG;
             }
 
             if (checkBoxUlSpannung.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x080;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.UL_SPANNUNG;
             }
 
             if (checkBoxUlKapazitaet.Checked)
             {
-                myEinstellung.u16_Telemetrie_Alarme |= 0x100;
+                myEinstellung.u16_Telemetrie_Alarme |= (UInt16)Einstellungen.TelemetrieAlarme.UL_KAPAZITAET;
             }
 
 

@@ -52,7 +52,7 @@ namespace MilaZo
                 segs2[0] = "Speed";
                 segs2[1] = "RMC";
                 hightsindex_l = 7;
-                umrechnung_speed = float.Parse("1.852", cultureInfo); // Speed in nmea ist in knoten umrechnen in km/h
+                umrechnung_speed = (float)KMHPerKnot; // Speed in nmea ist in knoten umrechnen in km/h
             }
             else
             { // 2 	Höhe relativ (GPS) m:  SMGPS:102.3 m
@@ -102,8 +102,8 @@ namespace MilaZo
             }
             // The seeds are replaced by the first used value. If no line matched, both keep their
             // seeds and the span computed below comes out negative.
-            from = 2147483647;
-            to = -2147483647;
+            from = int.MaxValue;
+            to = -int.MaxValue;
             hightsindex = hightsindex_l;
             string line;
             bool first = true;
