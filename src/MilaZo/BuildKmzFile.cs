@@ -1133,7 +1133,7 @@ namespace MilaZo
                 XmlNode xmlIconHref = xmldoc.CreateElement("Icon");
                 // Under a culture with ',' as decimal mark this keeps only the whole degrees.
                 string[] parts = bearing.ToString().Split(new Char[] { ',' });
-                XmlStyle iconSTyle;
+                XmlStyle iconStyle;
                 XmlStyle iconColor;
                 // ausgewähltes Icon in URL
                 if (IconsFromLocal)
@@ -1145,7 +1145,7 @@ namespace MilaZo
                     {
 
                         xmlIconHref.AppendChild(createSubNode("href", "plane.png"));
-                        iconSTyle = new XmlStyle("scale", directionIconStyleScale);
+                        iconStyle = new XmlStyle("scale", directionIconStyleScale);
                         XmlStyle iconHeading = new XmlStyle("heading", parts[0]);
                         safeStyleText.Add(iconHeading);
                         planeDistance = 0;
@@ -1153,18 +1153,18 @@ namespace MilaZo
                     else
                     {
                         xmlIconHref.AppendChild(createSubNode("href", "http://maps.google.com/mapfiles/kml/shapes/target.png"));
-                        iconSTyle = new XmlStyle("scale", DetailIconStyleScale);
+                        iconStyle = new XmlStyle("scale", DetailIconStyleScale);
                     }
                     this.richtungsZaehler++;
                 }
                 else
                 {
                     xmlIconHref.AppendChild(createSubNode("href", "http://maps.google.com/mapfiles/kml/shapes/target.png"));
-                    iconSTyle = new XmlStyle("scale", DetailIconStyleScale);
+                    iconStyle = new XmlStyle("scale", DetailIconStyleScale);
                 }
                 iconColor = new XmlStyle("color", linecolor);
                 safeStyleText.Add(iconColor);
-                safeStyleText.Add(iconSTyle);
+                safeStyleText.Add(iconStyle);
 
 
                 XmlNode xmlIconStyle = createStyleNode("IconStyle", safeStyleText);
@@ -1296,7 +1296,7 @@ namespace MilaZo
                         // gives "UL2" and "$MLINK" gives "INK".
                         if (words[0] == "$SMGPS2") subindex = 4;
                         else subindex = 3;
-                        if (highlightString.Contains(words[0].ToString().Substring(subindex, 3)))
+                        if (highlightString.Contains(words[0].Substring(subindex, 3)))
                         {
                             if (isgps2)
                             {
@@ -1355,7 +1355,7 @@ namespace MilaZo
                         {
                             description += wert.Replace('.', ',');
                         }
-                        if (highlightString.Contains(words[0].ToString().Substring(3, 3)))
+                        if (highlightString.Contains(words[0].Substring(3, 3)))
                         {
                             if (isgps2)
                             {
@@ -1473,8 +1473,6 @@ namespace MilaZo
 
         public void ZipKmzFile(string filename)
         {
-            string Savefile = Path.GetFileNameWithoutExtension(filename);
-
             // Every ".kmz" in the path is replaced, so the KML must lie beside the target with the
             // same base name.
             FileInfo F = new FileInfo(filename.Replace(".kmz", ".kml"));
@@ -1585,13 +1583,13 @@ namespace MilaZo
             long lcolor = 255 - lvalue;
             return "ff00" + lcolor.ToString("x2") + "ff";
         }
-        private string computeColorfromSpeed(string height)
+        private string computeColorfromSpeed(string speed)
         {
             // Speed may arrive with a decimal comma.
-            height = height.Replace(',', '.');
-            double height2;
-            double.TryParse(height, NumberStyles.Float, cultureInfo, out height2);
-            double value = (height2 / ColorFactor);
+            speed = speed.Replace(',', '.');
+            double speed2;
+            double.TryParse(speed, NumberStyles.Float, cultureInfo, out speed2);
+            double value = (speed2 / ColorFactor);
             // The span starts at the lowest speed, not at 0, so faster points can pass 255; they
             // are held at the ends like the height.
             long lvalue = Convert.ToInt32(Math.Min(255, Math.Max(0, value)));
@@ -1643,12 +1641,11 @@ namespace MilaZo
             else if (highlightString.Contains("Gleitzahl")) float.TryParse(h[0].Substring(2), System.Globalization.NumberStyles.Float, cultureInfo, out value);
             else float.TryParse(h[0], System.Globalization.NumberStyles.Float, cultureInfo, out value);
 
-            var beWert = this.BeWert;
-            if (beWert >= 0)
+            if (BeWert >= 0)
             {
                     // A negative BeWert turns the offset off. Otherwise values below BeWert go to
                     // the negative branch.
-                    value = value - beWert;
+                    value = value - BeWert;
             }
 			
             if (highlightString.Contains("Motorsensor") && h[0] == "999") return Motorsensor999Color;          

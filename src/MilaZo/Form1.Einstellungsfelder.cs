@@ -212,7 +212,7 @@ namespace MilaZo
                 #region textBoxStrecke
                 // Stored in tenths: 125 shows as "12.5" and 5 as "00.5". The "00.0" format pads to
                 // two integer digits and one decimal.
-                maskedtextBoxStrecke.Text = ((double)Convert.ToDouble(myEinstellungen.Einstellung.i16_Strecke_Alarm.ToString()) * 0.1).ToString("00.0");
+                maskedtextBoxStrecke.Text = (myEinstellungen.Einstellung.i16_Strecke_Alarm * 0.1).ToString("00.0");
                 #endregion
 
                 #region RxSpannung
@@ -224,9 +224,9 @@ namespace MilaZo
                 #endregion
 
                 // Same tenths scaling as Strecke. readFields multiplies by 10 to store it again.
-                maskedTextBoxUlStartSpannung.Text = ((double)Convert.ToDouble(myEinstellungen.Einstellung.i16_UL_Startspannung_Alarm.ToString()) * 0.1).ToString("00.0");
+                maskedTextBoxUlStartSpannung.Text = (myEinstellungen.Einstellung.i16_UL_Startspannung_Alarm * 0.1).ToString("00.0");
                 #region textBoxUlSpannung
-                maskedTextBoxUlSpannung.Text = ((double)Convert.ToDouble(myEinstellungen.Einstellung.i16_UL_Spannung_Alarm.ToString()) * 0.1).ToString("00.0");
+                maskedTextBoxUlSpannung.Text = (myEinstellungen.Einstellung.i16_UL_Spannung_Alarm * 0.1).ToString("00.0");
                 #endregion
 
                 textBoxUlKapazitaet.Text = myEinstellungen.Einstellung.i16_UL_Kapazitaet_Alarm.ToString();
