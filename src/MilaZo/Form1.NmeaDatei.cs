@@ -241,8 +241,8 @@ namespace MilaZo
                                 // RMC time is hhmmss in field 1 and the date is ddmmyy in field 9,
                                 // with a two-digit year taken as 20yy. The new DateTime has Kind
                                 // Unspecified, which ToLocalTime treats as UTC.
-                                DateTime _DateTime = new DateTime(year + 2000, mon, day, hour, min, sec);
-                                DateTime dtLocal = _DateTime.ToLocalTime();
+                                DateTime dtUtc = new DateTime(year + 2000, mon, day, hour, min, sec);
+                                DateTime dtLocal = dtUtc.ToLocalTime();
                                 string dtLocalTime = dtLocal.TimeOfDay.ToString();
 
                                 // fromTime is the first valid RMC line and toTime the last, so the
@@ -281,21 +281,21 @@ namespace MilaZo
         {
             // aus "Höhe NN (GPS) m"
             // wird "-HöheNN(GPS)"
-            string[] z1;
+            string[] worte;
             string result;
             int len;
-            z1 = p.Split(' ');
-            len = z1.Length;
+            worte = p.Split(' ');
+            len = worte.Length;
             result = "-";
             if (len > 1)
             {
                 for (int index = 0; index < len - 1; index++)
                 {
-                    result += z1[index];                }
+                    result += worte[index];                }
                 return result;
             }
 
-            return result + z1[0];
+            return result + worte[0];
         }
 
         private void KmlExportOpenNmeaFile()
@@ -356,8 +356,8 @@ namespace MilaZo
                 myGPGGA = searchInNmeaFile("GPGGA");
                 if (myGPGGA != "")
                 {
-                    string[] grep = myGPGGA.Split(',');
-                    string[] val = grep[9].Split(' ');
+                    string[] ggaFelder = myGPGGA.Split(',');
+                    string[] val = ggaFelder[9].Split(' ');
                     // Setting the text fires TextChanged while saveHoehe still holds the previous
                     // file's value, so HoehenDifferenz is cleared again after saveHoehe is
                     // updated.
@@ -779,8 +779,8 @@ namespace MilaZo
                                     int mon = System.Convert.ToInt32(values[9].Substring(2, 2));
                                     int day = System.Convert.ToInt32(values[9].Substring(0, 2));
 
-                                    DateTime _DateTime = new DateTime(year + 2000, mon, day, hour, min, sec);
-                                    DateTime dtLocal = _DateTime.ToLocalTime();
+                                    DateTime dtUtc = new DateTime(year + 2000, mon, day, hour, min, sec);
+                                    DateTime dtLocal = dtUtc.ToLocalTime();
                                     string dtLocalTime = dtLocal.TimeOfDay.ToString();
 
                                     if (first)
